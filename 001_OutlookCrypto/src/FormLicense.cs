@@ -161,7 +161,7 @@ namespace OutlookCrypto
                 ShowActivationMessage(result.Value);
                 // Only a plain successful activation closes the dialog. A success that also
                 // reports an update shows its message but leaves the dialog open.
-                if (result == GetActivationResult.AvailableSoftwear)
+                if (result == GetActivationResult.OkNormal)
                 {
                     Close();
                 }
@@ -305,27 +305,27 @@ namespace OutlookCrypto
         {
             switch (ret)
             {
-                case GetActivationResult.AvailableSoftwear:
+                case GetActivationResult.OkNormal:
                     MessageBox.Show(Properties.Resources.FormLicense_MessageBoxBodyAvailableSoftwear,
                         Properties.Resources.MessageBoxTitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return true;
 
-                case GetActivationResult.AvailableSoftwearAndUpdateSoftwear:
+                case GetActivationResult.OkUpdate:
                     MessageBox.Show(Properties.Resources.FormLicense_MessageBoxBodyAvailableSoftwearAndUpdateSoftwear,
                         Properties.Resources.MessageBoxTitleInformation, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return true;
 
-                case GetActivationResult.CannotAvailableSoftwearLicenseCodeWrong:
+                case GetActivationResult.NoRegistration:
                     MessageBox.Show(Properties.Resources.FormLicense_MessageBoxBodyLicenseCodeWrong,
                         Properties.Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
 
-                case GetActivationResult.CannotAvailableSoftwearTooMany:
+                case GetActivationResult.TooManyActivation:
                     MessageBox.Show(Properties.Resources.FormLicense_MessageBoxBodyTooManyActivation,
                         Properties.Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
 
-                case GetActivationResult.CannotAvailablesSoftwearOverLimit:
+                case GetActivationResult.OverExpirationDate:
                     MessageBox.Show(Properties.Resources.FormLicense_MessageBoxBodyLicenseOverLimit,
                         Properties.Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;

@@ -9,7 +9,7 @@ using Use = OutlookCryptoCore.ServerHostingChecker;
 using OutlookCryptoCore;
 using OutlookCryptoCore.FileExtract;
 using System.Text;
-using OutlookCryptoCore.SavePathEntities;
+using static OutlookCryptoCore.SavePathEntities;
 using OutlookCrypto.XMails;
 
 namespace OutlookCrypto
@@ -398,10 +398,10 @@ namespace OutlookCrypto
                 }
                 finally
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(Parent);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(Selection);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(TmpMail);
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(mailItem);
+                    ComReleaser.Release(Parent);
+                    ComReleaser.Release(Selection);
+                    ComReleaser.Release(TmpMail);
+                    ComReleaser.Release(mailItem);
                 }
             }
             public sealed class GetPasswordFromMail : IGetPasswordFromMails, IDisposable
@@ -421,7 +421,7 @@ namespace OutlookCrypto
                     if (activeExplorer != null)
                     {
                         activeFolder = activeExplorer.CurrentFolder as Microsoft.Office.Interop.Outlook.Folder;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(activeExplorer);
+                        ComReleaser.Release(activeExplorer);
                         activeExplorer = null;
                         try
                         {
@@ -444,7 +444,7 @@ namespace OutlookCrypto
                         Microsoft.Office.Interop.Outlook.NameSpace olNms = application.GetNamespace("MAPI").Session;
                         //既定の受信トレイを開く
                         activeFolder = olNms.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderInbox) as Microsoft.Office.Interop.Outlook.Folder;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(olNms);
+                        ComReleaser.Release(olNms);
                         //受信日でソート
                         activeFolder.Items.Sort("ReceivedTime", true);
                     }
@@ -465,9 +465,9 @@ namespace OutlookCrypto
                     }
                     finally
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(activeFolder);
+                        ComReleaser.Release(activeFolder);
                         activeFolder = null;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(inboxItems);
+                        ComReleaser.Release(inboxItems);
                         inboxItems = null;
                     }
                     return passwords;
@@ -479,7 +479,7 @@ namespace OutlookCrypto
                     RingBuffer ring = null;
 
                     //メール以外の場合([受信トレイ]フォルダの可能性)は直近300件を検査対象の候補に
-                    if (itemType != ItemType.Mail) 
+                    if (itemType != ItemType.MailItem) 
                     {
                         // The capacity is capped at 300, but every index from 1 to inboxCount is
                         // enqueued, so only the last 300 positions in sort order survive. An empty
@@ -503,7 +503,7 @@ namespace OutlookCrypto
                             //MailItemをメールアイテムのみで扱うのはコレクションの都合
                             Microsoft.Office.Interop.Outlook.MailItem mailItem = item as Microsoft.Office.Interop.Outlook.MailItem;
                             if (mailItem != null) { EntryId = mailItem.EntryID; }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(item);
+                            ComReleaser.Release(item);
                             return EntryId;
                         };
 
@@ -561,7 +561,7 @@ namespace OutlookCrypto
                             string candidateMailBody = candidateMailItem.Body;
                             // The body is copied to a string before the release, so the COM object
                             // is not needed during parsing.
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(candidateMailItem);
+                            ComReleaser.Release(candidateMailItem);
 
                             //パスワード通知メールの検索
                             if (candidateMailBody != null)

@@ -230,7 +230,7 @@ namespace OutlookCrypto
 				}
 				// The item is released right after sending; a later tick never touches it again
 				// because the counters have moved past it.
-				Marshal.ReleaseComObject(divideMailItem);
+				ComReleaser.Release(divideMailItem);
 
 				divideCounter++;
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Outlook;
 using OutlookCryptoCore;
+using OutlookCrypto.XMails;
 using OutlookCrypto.Properties;
 using System.Runtime.InteropServices;
 using Outlook = Microsoft.Office.Interop.Outlook;
@@ -208,7 +209,7 @@ namespace OutlookCrypto
 
                     NameSpace myNameSpace = _outlookApp.GetNamespace("MAPI").Session;
                     var folder = myNameSpace.GetDefaultFolder(OlDefaultFolders.olFolderDrafts) as Folder;
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(myNameSpace);
+                    ComReleaser.Release(myNameSpace);
                     // This assumes every item in Drafts casts to MailItem.
                     foreach (MailItem draft in folder.Items)
                     {
@@ -237,11 +238,11 @@ namespace OutlookCrypto
                 // Both COM references are released on every path, including early returns.
                 if (_mailItem != null)
                 {
-                    Marshal.ReleaseComObject(_mailItem);
+                    ComReleaser.Release(_mailItem);
                 }
                 if (_outlookApp != null)
                 {
-                    Marshal.ReleaseComObject(_outlookApp);
+                    ComReleaser.Release(_outlookApp);
                 }
             }
         }
@@ -262,7 +263,7 @@ namespace OutlookCrypto
                     {
                         var attachFile = attachment.FileName;
                         position++;
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(attachment);
+                        ComReleaser.Release(attachment);
                         // Only the first attachment whose name matches each large-file entry is
                         // removed.
                         if (attachFile == Path.GetFileName(delFile))

@@ -141,11 +141,11 @@ namespace OutlookCrypto
 			{
 				if (passwordEMail != null)
 				{
-					Marshal.ReleaseComObject(passwordEMail);
+					ComReleaser.Release(passwordEMail);
 				}
 				if (passwordSmsMail != null)
 				{
-					Marshal.ReleaseComObject(passwordSmsMail);
+					ComReleaser.Release(passwordSmsMail);
 				}
 			});
 		}

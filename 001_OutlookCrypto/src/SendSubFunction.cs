@@ -52,10 +52,10 @@ namespace OutlookCrypto
 
 				// Each Recipient yielded by the loop is a separate COM reference, so it is
 				// released every pass rather than left for the finalizer.
-				Marshal.ReleaseComObject(recip);
+				ComReleaser.Release(recip);
 			}
 
-			Marshal.ReleaseComObject(recips);
+			ComReleaser.Release(recips);
 		}
 
 		public static void AddAd(object dynamicItem)

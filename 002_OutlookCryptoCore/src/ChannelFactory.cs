@@ -8,7 +8,7 @@ namespace OutlookCryptoCore
     {
         public static ILicenseService GetChannel()
         {
-            EndpointAddress endpointAddress = new EndpointAddress("http://license.example/LicenseService.svc");
+            EndpointAddress endpointAddress = new EndpointAddress(Environment.GetEnvironmentVariable("OUTLOOKCRYPTO_LICENSE_URL") ?? "http://license.example/LicenseService.svc");
             BasicHttpBinding httpBinding = new BasicHttpBinding()
             {
                 OpenTimeout = new TimeSpan(0, 0, 15)

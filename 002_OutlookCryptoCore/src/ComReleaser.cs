@@ -16,6 +16,14 @@ namespace OutlookCryptoCore
             return obj;
         }
 
+        public static void Release(object obj)
+        {
+            if (obj != null && Marshal.IsComObject(obj))
+            {
+                Marshal.ReleaseComObject(obj);
+            }
+        }
+
         public void Dispose()
         {
             foreach (var com in comList_)

@@ -24,7 +24,7 @@ namespace OutlookCryptoCore
                     request.macAddress = id;
                     var result = channel.DoActivationNew2(request);
 
-                    if (result.DoActivationNew2Result == GetActivationResult.Ok || result.DoActivationNew2Result == GetActivationResult.OkUpdate)
+                    if (result.DoActivationNew2Result == GetActivationResult.OkNormal || result.DoActivationNew2Result == GetActivationResult.OkUpdate)
                     {
                         CryptoSetting.Instance.LicenseCode = newCode;
                         CryptoSetting.Instance.LicenseLastDate = result.licenseLastDate;

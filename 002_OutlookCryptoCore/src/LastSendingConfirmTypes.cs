@@ -1,0 +1,9 @@
+namespace OutlookCryptoCore
+{
+    public enum LastSendingConfirmTypes
+    {
+        LastConfirmNone,
+        LastConfirmOnlyAttached,
+        LastConfirmAlways,
+    }
+}

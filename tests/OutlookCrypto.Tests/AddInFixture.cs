@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Office.Tools.Outlook;
+using OutlookCrypto;
+using OutlookCryptoCore;
+using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace OutlookCrypto.Tests
+{
+    /// <summary>The add-in loaded once per process on the stand-in Outlook, as OutlookHost loads it.</summary>
+    public sealed class AddInFixture : IDisposable
+    {
+        public AddInFixture()
+        {
+            ConfigHome = Path.Combine(Path.GetTempPath(), "OutlookCryptoTests" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ConfigHome);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", ConfigHome);
+            Application = new Outlook.Application();
+            var addIn = new ThisAddIn(new HostFactory(), Application);
+            addIn.OnStartup();
+            Ribbon = (Ribbon)addIn.CreateRibbonExtensibilityObject();
+        }
+
+        public string ConfigHome { get; }
+        public Outlook.Application Application { get; }
+        public Ribbon Ribbon { get; }
+
+        public Outlook.Folder Folder(Outlook.OlDefaultFolders folder)
+        {
+            return Application.Session.GetDefaultFolder(folder);
+        }
+
+        /// <summary>The mails of a folder whose subject ends with the given text (each test uses its own).</summary>
+        public List<Outlook.MailItem> Mails(Outlook.OlDefaultFolders folder, string subject)
+        {
+            return Folder(folder).Items.Cast<Outlook.MailItem>().Where(m => m.Subject != null && m.Subject.EndsWith(subject)).ToList();
+        }
+
+        /// <summary>Puts the settings back to their defaults.</summary>
+        public void Reset()
+        {
+            var defaults = new CryptoSetting();
+            foreach (var property in typeof(CryptoSetting).GetProperties().Where(p => p.CanWrite))
+            {
+                property.SetValue(CryptoSetting.Instance, property.GetValue(defaults));
+            }
+        }
+
+        public Outlook.MailItem NewMail(string to, string subject, string body, params string[] files)
+        {
+            var mail = (Outlook.MailItem)Application.CreateItem(Outlook.OlItemType.olMailItem);
+            mail.To = to;
+            mail.Subject = subject;
+            mail.Body = body;
+            foreach (var file in files) { mail.Attachments.Add(file); }
+            return mail;
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(ConfigHome, true); } catch { }
+        }
+    }
+
+    [CollectionDefinition("AddIn")]
+    public sealed class AddInCollection : ICollectionFixture<AddInFixture>
+    {
+    }
+
+    /// <summary>A ribbon control as Outlook hands it to a callback.</summary>
+    public sealed class RibbonControl : Microsoft.Office.Core.IRibbonControl
+    {
+        public RibbonControl(string id, object context) { Id = id; Context = context; }
+        public string Id { get; }
+        public dynamic Context { get; }
+        public string Tag { get { return null; } }
+    }
+}

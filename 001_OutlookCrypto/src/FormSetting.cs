@@ -134,7 +134,12 @@ namespace OutlookCrypto
 
         private int SelectedRuleIndex()
         {
-            return lstCryptoRules.SelectedIndices.Count > 0 ? lstCryptoRules.SelectedIndices[0] : -1;
+            // Mono の SelectedIndices はハンドル作成前(非表示のタブ)だと空なので項目を見る
+            foreach (ListViewItem item in lstCryptoRules.Items)
+            {
+                if (item.Selected) { return item.Index; }
+            }
+            return -1;
         }
 
         private void btnAddRule_Click(object sender, EventArgs e)
@@ -315,7 +320,7 @@ namespace OutlookCrypto
             // tabSend (送信)
             //
             this.lblFuncEnable.Name = "lblFuncEnable";
-            this.lblFuncEnable.Text = Resources.FormSetting_SendAction_Action1;
+            this.lblFuncEnable.Text = Resources.FormSetting_Description;
             this.lblFuncEnable.SetBounds(10, 15, 250, 20);
             this.cboFuncEnable.Name = "cboFuncEnable";
             this.cboFuncEnable.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -323,12 +328,12 @@ namespace OutlookCrypto
             this.cboFuncEnable.Items.AddRange(new object[] { Resources.FormSetting_Common_CrytpoEnabled, Resources.FormSetting_Common_SendEnabled, Resources.FormSetting_Common_ReceiveEnabled });
             this.cboFuncEnable.SetBounds(270, 12, 400, 24);
             this.lblConfirmType.Name = "lblConfirmType";
-            this.lblConfirmType.Text = Resources.FormSetting_SendAction_Action2;
+            this.lblConfirmType.Text = Resources.FormSetting_SendAction_Action3;
             this.lblConfirmType.SetBounds(10, 55, 250, 20);
             this.cboConfirmType.Name = "cboConfirmType";
             this.cboConfirmType.DropDownStyle = ComboBoxStyle.DropDownList;
-            // LastSendingConfirmTypes の順
-            this.cboConfirmType.Items.AddRange(new object[] { Resources.FormSetting_SendAction_Action2_Item1, Resources.FormSetting_SendAction_Action2_Item2, Resources.FormSetting_SendAction_Action2_Item3 });
+            // LastSendingConfirmTypes の順(確認なし／添付ファイルがあるときだけ確認／常に確認)
+            this.cboConfirmType.Items.AddRange(new object[] { Resources.FormSetting_SendAction_Action3_Item2, Resources.FormSetting_SendAction_Action3_Item1 + " (" + Resources.FormSetting_SendAction_Action1 + ")", Resources.FormSetting_SendAction_Action3_Item1 });
             this.cboConfirmType.SetBounds(270, 52, 400, 24);
             this.lblPasswordTiming.Name = "lblPasswordTiming";
             this.lblPasswordTiming.Text = Resources.FormSetting_SendAction_Action4_SendPasswordTiming_Lable;

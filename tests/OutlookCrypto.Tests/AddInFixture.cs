@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Tools.Outlook;
 using OutlookCrypto;
@@ -63,6 +64,54 @@ namespace OutlookCrypto.Tests
         public void Dispose()
         {
             try { Directory.Delete(ConfigHome, true); } catch { }
+        }
+    }
+
+    /// <summary>Base of the test classes: the shared add-in with default settings, and the test's own UI context.</summary>
+    public abstract class AddInTest : IDisposable
+    {
+        protected readonly AddInFixture addIn;
+        private readonly ThreadUiContext ui = new ThreadUiContext();
+
+        protected AddInTest(AddInFixture addIn)
+        {
+            this.addIn = addIn;
+            addIn.Reset();
+        }
+
+        public virtual void Dispose()
+        {
+            ui.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Mono's WindowsFormsSynchronizationContext posts to the thread that first used it, so after xunit moves to
+    /// another thread the async Shown handlers of FormWait never resume. This one posts to the test's own thread.
+    /// </summary>
+    internal sealed class ThreadUiContext : SynchronizationContext, IDisposable
+    {
+        private readonly SynchronizationContext previous = Current;
+        private readonly bool autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+        private readonly Control control;
+
+        public ThreadUiContext()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            control = new Control();
+            control.CreateControl();
+            SetSynchronizationContext(this);
+        }
+
+        public override void Post(SendOrPostCallback d, object state) { control.BeginInvoke(d, state); }
+
+        public override void Send(SendOrPostCallback d, object state) { control.Invoke(d, state); }
+
+        public void Dispose()
+        {
+            SetSynchronizationContext(previous);
+            WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
+            control.Dispose();
         }
     }
 

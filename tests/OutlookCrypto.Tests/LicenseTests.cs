@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using OutlookCryptoCore;
@@ -11,17 +10,14 @@ using Xunit;
 namespace OutlookCrypto.Tests
 {
     [Collection("AddIn")]
-    public class LicenseTests : IDisposable
+    public class LicenseTests : AddInTest
     {
         private const string UrlVariable = "OUTLOOKCRYPTO_LICENSE_URL";
-        private readonly AddInFixture addIn;
         private readonly LicenseServer server;
         private readonly string oldUrl;
 
-        public LicenseTests(AddInFixture addIn)
+        public LicenseTests(AddInFixture addIn) : base(addIn)
         {
-            this.addIn = addIn;
-            addIn.Reset();
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -32,13 +28,14 @@ namespace OutlookCrypto.Tests
             Environment.SetEnvironmentVariable(UrlVariable, server.Url);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             // no code stored: the cached result goes back to null for the ribbon callbacks of other tests
             addIn.Reset();
             ServerHostingChecker.Check(true);
             Environment.SetEnvironmentVariable(UrlVariable, oldUrl);
             server.Dispose();
+            base.Dispose();
         }
 
         [Fact]
@@ -57,13 +54,13 @@ namespace OutlookCrypto.Tests
         }
 
         [Fact]
-        public async Task DeactivateAllClearsTheStoredCode()
+        public void DeactivateAllClearsTheStoredCode()
         {
             CryptoSetting.Instance.LicenseCode = "LICENSE-DEACTIVATE-1";
             CryptoSetting.Instance.LicenseLastDate = DateTime.Now.AddDays(100);
             CryptoSetting.Instance.Update();
 
-            Assert.False(await ServerHostingLicense.DoDeactivationAll());
+            Assert.False(ServerHostingLicense.DoDeactivationAll().Result);
 
             Assert.True(server.Requests >= 1);
             Assert.Null(CryptoSetting.Instance.LicenseCode);

@@ -7,14 +7,10 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 namespace OutlookCrypto.Tests
 {
     [Collection("AddIn")]
-    public class RibbonTests
+    public class RibbonTests : AddInTest
     {
-        private readonly AddInFixture addIn;
-
-        public RibbonTests(AddInFixture addIn)
+        public RibbonTests(AddInFixture addIn) : base(addIn)
         {
-            this.addIn = addIn;
-            addIn.Reset();
         }
 
         private XElement MailItemMenu()

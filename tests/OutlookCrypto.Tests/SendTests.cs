@@ -16,18 +16,15 @@ using R = OutlookCrypto.Properties.Resources;
 namespace OutlookCrypto.Tests
 {
     [Collection("AddIn")]
-    public class SendTests
+    public class SendTests : AddInTest
     {
         // cboCrypto の項目順
         private const int RandomZip = 0, PlainZip = 1, AsTheyAre = 2, FirstRule = 3;
         private const Outlook.OlDefaultFolders Sent = Outlook.OlDefaultFolders.olFolderSentMail;
         private const Outlook.OlDefaultFolders Inbox = Outlook.OlDefaultFolders.olFolderInbox;
-        private readonly AddInFixture addIn;
 
-        public SendTests(AddInFixture addIn)
+        public SendTests(AddInFixture addIn) : base(addIn)
         {
-            this.addIn = addIn;
-            addIn.Reset();
         }
 
         private string NewFile(string name, string text)

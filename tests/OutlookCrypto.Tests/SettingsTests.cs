@@ -11,15 +11,12 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 namespace OutlookCrypto.Tests
 {
     [Collection("AddIn")]
-    public class SettingsTests
+    public class SettingsTests : AddInTest
     {
-        private readonly AddInFixture addIn;
         private readonly string settingsFile = AppFolder.GetRoot() + "CryptoSetting.xml";
 
-        public SettingsTests(AddInFixture addIn)
+        public SettingsTests(AddInFixture addIn) : base(addIn)
         {
-            this.addIn = addIn;
-            addIn.Reset();
             // no licence code: no warning box before the dialogs
             ServerHostingChecker.Check(true);
         }

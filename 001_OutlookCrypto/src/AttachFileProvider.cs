@@ -87,7 +87,7 @@ namespace OutlookCrypto
             if (macScript != null)
             {
                 macScriptFile = Path.Combine(Path.GetDirectoryName(saveFolder), "@@Mac.txt");
-                using (StreamWriter f = new StreamWriter(macScriptFile, false, Encoding.UTF8))
+                using (StreamWriter f = new StreamWriter(macScriptFile, false, new UTF8Encoding(false)))
                 {
                     f.Write(macScript);
                 }

@@ -288,7 +288,7 @@ namespace OutlookCrypto
                         // decode to .bin pieces, which are then joined by the command built below.
                         var decodedFile = Path.GetFileNameWithoutExtension(file) + (outputFiles.Count == 1 ? ".zip" : ".bin");
                         result.OSWindowsJoinScript += "certutil -f -decode " + baseFile + " " + decodedFile + "\r\n";
-                        result.OSLinuxJoinScript += "base64 -D " + baseFile + ">" + decodedFile + "\r\n";
+                        result.OSLinuxJoinScript += "base64 -D " + baseFile + ">" + decodedFile + "\n";
                     }
                 }
                 if (outputFiles.Count > 1)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -21,9 +20,21 @@ namespace OutlookCrypto
         private const string PasswordMailMarker = "Password:";
 
         /// <summary>
-        /// 添付ファイルを folder(null:設定の既定の保存先)に解凍する
+        /// 添付ファイルを folder(null:設定の既定の保存先)に解凍する。終わったら受信時にコピーした添付ファイルを消す
         /// </summary>
         public static void Execute(XMail xMail, string folder, IGetPasswordFromMails getPassword)
+        {
+            try
+            {
+                ExecuteCore(xMail, folder, getPassword);
+            }
+            finally
+            {
+                Deleter.DeleteDirectory(xMail.AttachmentsFolder);
+            }
+        }
+
+        private static void ExecuteCore(XMail xMail, string folder, IGetPasswordFromMails getPassword)
         {
             if (folder == null) { folder = CryptoSetting.Instance.DefaultSavePath; }
 
@@ -92,12 +103,11 @@ namespace OutlookCrypto
         }
 
         /// <summary>
-        /// 待機画面を出してZIPを解凍する
+        /// 待機画面を出してZIPを解凍する。壊れた書庫などの失敗は合うパスワードがないときと同じ
         /// </summary>
         private static ExtractResult ExtractWithWait(XMail.Attachment attachment, string folder, List<string> passwords)
         {
             ExtractResult result = ExtractResult.Canceled;
-            ExceptionDispatchInfo error = null;
             using (var form = new FormWait())
             {
                 form.UIMessage.Text = attachment.FileName;
@@ -109,16 +119,14 @@ namespace OutlookCrypto
                     {
                         result = await Task.Run(() => ZipExtractor.Extract(attachment.FilePath, folder, passwords, cts.Token));
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        error = ExceptionDispatchInfo.Capture(ex);
+                        result = ExtractResult.NoPassword;
                     }
                     form.Close();
                 };
                 form.ShowDialog();
             }
-            // 解凍中の例外は画面を閉じてから呼び出し元へ
-            if (error != null) { error.Throw(); }
             return result;
         }
     }

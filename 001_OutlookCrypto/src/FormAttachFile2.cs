@@ -165,9 +165,6 @@ namespace OutlookCrypto
             // it.
             lstAttachFiles.Items.Add(new Item { FullPath = fullPath, Name = Path.GetFileName(fullPath), Size = size }, false);
 
-            //「次」リンクを押せるように
-            tabPage2.Tag = true;
-
             // ファイル暗号化と送信ボタンを利用不可→可
             btnZipEncrypto.Enabled = true;
             btnZipOnly.Enabled = true;

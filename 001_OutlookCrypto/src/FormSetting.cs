@@ -214,7 +214,8 @@ namespace OutlookCrypto
             foreach (DataGridViewRow row in gridSavePaths.Rows)
             {
                 if (row.IsNewRow) { continue; }
-                string name = Convert.ToString(row.Cells[0].Value);
+                // メニューと同じく空の "/" 区切りは落とす
+                string name = string.Join("/", Convert.ToString(row.Cells[0].Value).Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries));
                 string path = Convert.ToString(row.Cells[1].Value);
                 bool isOpenFolder = row.Cells[2].Value is bool b && b;
                 if (name.Length == 0 && path.Length == 0) { continue; }

@@ -313,11 +313,11 @@ namespace OutlookCrypto
                 {
                     // A button is emitted only for nodes that carry a Path (terminal entries).
                     // Nodes with children get a submenu too, so one name can appear as both.
-                    sb.AppendFormat("<button id=\"btnCryptoExtract__" + nodeName + "__{0}\" label=\"" + ExtractUser + "({1})\" onAction=\"btnCryptoExtractGeneral_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, node.Name);
+                    sb.AppendFormat("<button id=\"btnCryptoExtract__" + nodeName + "__{0}\" label=\"" + ExtractUser + "({1})\" onAction=\"btnCryptoExtractGeneral_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, System.Security.SecurityElement.Escape(node.Name));
                 }
                 if (node.GetChildren().Count > 0)
                 {
-                    sb.AppendFormat("<menu id=\"menuCryptoExtact__" + nodeName + "__{0}\" label=\"{1}\" imageMso=\"OmsEmoticonInsertGallery\" >", contextMenu, node.Name);
+                    sb.AppendFormat("<menu id=\"menuCryptoExtact__" + nodeName + "__{0}\" label=\"{1}\" imageMso=\"OmsEmoticonInsertGallery\" >", contextMenu, System.Security.SecurityElement.Escape(node.Name));
                     CreateTreeMenu(node, nodeName, sb, contextMenu);
                     sb.AppendFormat("</menu>");
                 }

@@ -244,6 +244,15 @@ namespace OutlookCrypto
                 {
                     ComReleaser.Release(_outlookApp);
                 }
+                // 添付ファイルのコピー(SendFileCache)を削除する
+                if (_xMail != null)
+                {
+                    Deleter.DeleteDirectory(_xMail.AttachmentsFolder);
+                    foreach (string bigFileInfo in _xMail.BigFileInfos)
+                    {
+                        Deleter.DeleteDirectory(Path.GetDirectoryName(bigFileInfo));
+                    }
+                }
             }
         }
         private static void SendFinalProcess(dynamic dynamicItem, string file, Boolean isCompress, List<string> bigFileInfos)

@@ -48,7 +48,10 @@ namespace OutlookCryptoCore
                 case "2":
                     return Resources.PasswordManager_MessageBoxBodyReceiveDayPasswordFreeLimit;
                 case "3":
-                    return Resources.PasswordManager_MessageBoxBodyReceivePasswordFromMailFreeLimit;
+                    // フリー版はパスワード通知メールの目印だけで読む(ルール独自の文字は不可)
+                    if (passwords != null && passwords.Length > 0 && !string.IsNullOrEmpty(passwords[0]))
+                        return Resources.PasswordManager_MessageBoxBodyReceivePasswordFromMailFreeLimit;
+                    break;
             }
             return null;
         }

@@ -2,7 +2,8 @@
 // server that answers the two simple-upload requests UploadManager sends, keeps the files in memory
 // and serves them back under the link it returns.
 //   PUT  /me/drive/root:/OutlookCrypto/{name}:/content   -> 201 {"id","name","webUrl"}
-//   POST /upload/drive/v3/files?uploadType=media         -> 200 {"id","name"}
+//   POST /upload/drive/v3/files?uploadType=media         -> 200 {"kind","id","name"};
+//        with fields=webViewLink                          -> 200 {"webViewLink"}
 //   GET  /files/{id}                                     -> the stored bytes (404 when unknown)
 using System;
 using System.Collections.Generic;
@@ -99,6 +100,11 @@ public sealed class CloudDrive : IDisposable
                 return;
             }
             var id = Store(request);
+            if (Array.IndexOf(query.Split('&'), "fields=webViewLink") >= 0)
+            {
+                Reply(context, 200, "{\"webViewLink\":\"" + Url + FilesPrefix + id + "\"}");
+                return;
+            }
             // Google names a simple (media) upload "Untitled".
             Reply(context, 200, "{\"kind\":\"drive#file\",\"id\":\"" + id + "\",\"name\":\"Untitled\"}");
         }

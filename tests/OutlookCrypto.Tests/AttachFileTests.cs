@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using Ionic.Zip;
 using Xunit;
 
@@ -27,7 +30,10 @@ namespace OutlookCrypto.Tests
             return path;
         }
 
-        /// <summary>Splits an encrypted ZIP of random bytes, joins the decoded parts and opens the ZIP with the password.</summary>
+        /// <summary>
+        /// Splits an encrypted ZIP of random bytes, saves the join scripts as the window does, joins the parts with
+        /// "sh @@Mac.txt" (the script's "base64 -D file" runs as GNU's "base64 -d" on the file without its CRs) and opens the ZIP with the password.
+        /// </summary>
         private void SplitAndJoin(bool isBase64)
         {
             byte[] data;
@@ -35,16 +41,21 @@ namespace OutlookCrypto.Tests
             var result = CompressProvider.CompressMultipleWithDivide(new List<string> { file }, 2048, isBase64, true, null);
 
             Assert.False(result.IsCanceled);
-            var parts = result.DivideFileResult.DivideFileList;
-            Assert.True(parts.Count > 1);
-            var joined = new MemoryStream();
-            foreach (var part in parts)
+            Assert.True(result.DivideFileResult.DivideFileList.Count > 1);
+            string windowsScript, macScript;
+            AttachFileProvider.SaveScript(result.ZipFilePath, result.DivideFileResult.OSWindowsJoinScript, result.DivideFileResult.OSLinuxJoinScript, out windowsScript, out macScript);
+            Assert.False(File.Exists(result.ZipFilePath));
+            var sh = new ProcessStartInfo("sh", "-c 'base64() { tr -d \"\\r\" < \"$2\" | command base64 -d; }; . ./@@Mac.txt'")
             {
-                var bytes = isBase64 ? Convert.FromBase64String(File.ReadAllText(part)) : File.ReadAllBytes(part);
-                joined.Write(bytes, 0, bytes.Length);
+                WorkingDirectory = Path.GetDirectoryName(macScript),
+                UseShellExecute = false,
+            };
+            using (var process = Process.Start(sh))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
             }
-            joined.Position = 0;
-            using (var zip = ZipFile.Read(joined))
+            using (var zip = ZipFile.Read(result.ZipFilePath))
             {
                 var output = new MemoryStream();
                 zip.Single(e => e.FileName.EndsWith("data.bin")).ExtractWithPassword(output, result.Password);
@@ -64,23 +75,25 @@ namespace OutlookCrypto.Tests
             SplitAndJoin(true);
         }
 
-        [Fact]
-        public void UploadGivesALinkToTheSameBytesAndARefusalGivesNull()
+        [Theory]
+        [InlineData(UploadManager.UploaderType.OneDrive, "OUTLOOKCRYPTO_ONEDRIVE_URL")]
+        [InlineData(UploadManager.UploaderType.GoogleDrive, "OUTLOOKCRYPTO_GOOGLEDRIVE_URL")]
+        public void UploadGivesALinkToTheSameBytesAndARefusalGivesNull(UploadManager.UploaderType type, string variable)
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            var old = Environment.GetEnvironmentVariable("OUTLOOKCRYPTO_ONEDRIVE_URL");
+            var old = Environment.GetEnvironmentVariable(variable);
             using (var drive = new CloudDrive(port))
             {
                 try
                 {
                     drive.Start();
-                    Environment.SetEnvironmentVariable("OUTLOOKCRYPTO_ONEDRIVE_URL", drive.Url);
+                    Environment.SetEnvironmentVariable(variable, drive.Url);
                     byte[] data;
                     var file = RandomFile("upload.zip", 3000, out data);
-                    var uploader = UploadManager.GetUploader(UploadManager.UploaderType.OneDrive);
+                    var uploader = UploadManager.GetUploader(type);
 
                     var link = uploader.Upload(file);
                     using (var client = new WebClient())
@@ -92,13 +105,40 @@ namespace OutlookCrypto.Tests
                     using (var dialogs = new Dialogs().ThenMessageBox("OK"))
                     {
                         Assert.Null(uploader.Upload(file));
-                        Assert.Equal(new[] { Properties.Resources.FormUploadByOneDrive_MessageBoxBodyFailedUpload }, dialogs.Messages);
+                        Assert.Equal(new[] { type == UploadManager.UploaderType.OneDrive
+                            ? Properties.Resources.FormUploadByOneDrive_MessageBoxBodyFailedUpload
+                            : Properties.Resources.FormUploadByGoogleDrive_MessageBoxBodyFailedUpload }, dialogs.Messages);
                     }
                 }
                 finally
                 {
-                    Environment.SetEnvironmentVariable("OUTLOOKCRYPTO_ONEDRIVE_URL", old);
+                    Environment.SetEnvironmentVariable(variable, old);
                 }
+            }
+        }
+
+        [Fact]
+        public void StepTwoOpensThroughTheZipButtonsOnlyNotThroughItsTabHeader()
+        {
+            byte[] data;
+            var file = RandomFile("listed.bin", 100, out data);
+            using (var form = AttachFileProvider.CreateWindow())
+            {
+                form.Show();
+                // a file dropped on the panel, as the window takes it
+                var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
+                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dialogs.Find<Control>(form, "panelFileDrag"), new object[] { drop });
+                var zipOnly = Dialogs.Find<Button>(form, "btnZipOnly");
+                var until = DateTime.Now.AddSeconds(10);
+                while (!zipOnly.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.True(zipOnly.Enabled);
+
+                var tabs = Dialogs.Find<TabControl>(form, "tabControl1");
+                tabs.SelectedIndex = 1;
+                Assert.Equal(0, tabs.SelectedIndex);
+                zipOnly.PerformClick();
+                Assert.Equal(1, tabs.SelectedIndex);
+                Assert.False(Dialogs.Find<RadioButton>(form, "rbtnDivFileByBase64").Enabled);
             }
         }
     }

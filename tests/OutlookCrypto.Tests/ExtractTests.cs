@@ -72,13 +72,20 @@ namespace OutlookCrypto.Tests
             return File.ReadAllText(Directory.GetFiles(folder, name, SearchOption.AllDirectories).Single());
         }
 
+        /// <summary>The choice the send dialog offered for the last SendRandomZip.</summary>
+        private string chosen;
+
         private Outlook.MailItem SendRandomZip(string subject, string file, string text)
         {
             CryptoSetting.Instance.SendPasswordTiming = 2;
             var path = Path.Combine(NewFolder(), file);
             File.WriteAllText(path, text);
             using (var dialogs = new Dialogs()
-                .Then<FormSendSelectCrypto>(f => Dialogs.Click(f, Properties.Resources.FormSendSelectCrypto_Send_Button))
+                .Then<FormSendSelectCrypto>(f =>
+                {
+                    chosen = Dialogs.Find<ComboBox>(f, "cboCrypto").Text;
+                    Dialogs.Click(f, Properties.Resources.FormSendSelectCrypto_Send_Button);
+                })
                 .Then<FormSendConfirm>(f =>
                 {
                     var list = Dialogs.Find<CheckedListBox>(f, "lstCheck");
@@ -100,6 +107,34 @@ namespace OutlookCrypto.Tests
 
             Assert.Empty(ExtractDefault(zipMail));
             Assert.Equal("loop secret", Read(CryptoSetting.Instance.DefaultSavePath, "loop.txt"));
+            Assert.False(Directory.Exists(AppFolder.GetReceiveFileCache(zipMail.EntryID)));
+        }
+
+        [Fact]
+        public void FreeRuleReadsThePasswordMailByItsMarkerOnly()
+        {
+            CryptoSetting.Instance.CryptoEntities.Add(new CryptoEntities.CryptoEntity
+            {
+                Name = "free rule", EMail = "user@localhost", SendPasswordType = "3", ReceivePasswordType = "3", ReceivePassword = "",
+            });
+            var zipMail = SendRandomZip("free rule 1", "free.txt", "free secret");
+            Assert.Equal("free rule", chosen);
+            CryptoSetting.Instance.DefaultSavePath = NewFolder();
+            Assert.Empty(ExtractDefault(zipMail));
+            Assert.Equal("free secret", Read(CryptoSetting.Instance.DefaultSavePath, "free.txt"));
+        }
+
+        [Fact]
+        public void DamagedArchiveEndsInTheCannotExtractMessageAndItsCopyIsDeleted()
+        {
+            var bad = Path.Combine(NewFolder(), "bad.zip");
+            File.WriteAllText(bad, "PK not really a zip");
+            var mail = Receive("broken@remote", DateTime.Now, "damaged 1", "zip", bad);
+            CryptoSetting.Instance.DefaultSavePath = NewFolder();
+
+            Assert.Equal(new[] { Properties.Resources.ExtractProvider_MessageBoxBodyCannotExtract }, ExtractDefault(mail));
+            Assert.Empty(Directory.GetFileSystemEntries(CryptoSetting.Instance.DefaultSavePath));
+            Assert.False(Directory.Exists(AppFolder.GetReceiveFileCache(mail.EntryID)));
         }
 
         [Fact]

@@ -177,6 +177,8 @@ namespace OutlookCrypto.Tests
                 Assert.True(dialogs.Done);
             }
             Assert.Empty(addIn.Mails(Sent, "confirm 7a"));
+            // the copies made for the sent and the cancelled mail are gone
+            Assert.Empty(Directory.GetDirectories(AppFolder.GetSendFileCache()));
 
             CryptoSetting.Instance.LastSendingConfirmType = LastSendingConfirmTypes.LastConfirmAlways;
             using (var dialogs = new Dialogs().Then<FormSendConfirm>(ConfirmAll))
@@ -269,6 +271,7 @@ namespace OutlookCrypto.Tests
             Assert.Equal(new[] { "big.zip.0001.bin", "big.zip.0002.bin" }, split().Select(m => m.Attachments[1].FileName).OrderBy(n => n));
             Assert.Contains(split(), m => m.Body.Contains("2/2"));
             Assert.Empty(Application.OpenForms.OfType<FormWait>());
+            Assert.Empty(Directory.GetDirectories(AppFolder.GetSendFileCache()));
         }
 
         [Fact]
@@ -299,6 +302,9 @@ namespace OutlookCrypto.Tests
                 Assert.NotNull(PasswordManager.CheckRecivePassword(false, false, type, new[] { "pw" }));
                 Assert.Null(PasswordManager.CheckRecivePassword(false, true, type, new[] { "pw" }));
             }
+            // free: the password mail by its own marker only
+            Assert.Null(PasswordManager.CheckRecivePassword(true, false, "3", new[] { "" }));
+            Assert.NotNull(PasswordManager.CheckRecivePassword(true, false, "2", new[] { "" }));
 
             Assert.Equal("pw", PasswordManager.GetRealCompressPassword("1", "pw"));
             Assert.Equal("pw" + DateTime.Now.ToString("yyyyMMdd"), PasswordManager.GetRealCompressPassword("2", "pw"));
@@ -347,6 +353,9 @@ namespace OutlookCrypto.Tests
             Assert.Equal(new[] { "doc.txt" }, xMail.Attachments.Select(a => a.FileName));
             Assert.Equal("doc", File.ReadAllText(xMail.Attachments[0].FilePath));
             Assert.Equal("@@BigFileInfo", Path.GetFileName(xMail.BigFileInfos.Single()));
+            // only the send hook deletes the copies
+            Directory.Delete(xMail.AttachmentsFolder, true);
+            Directory.Delete(Path.GetDirectoryName(xMail.BigFileInfos.Single()), true);
         }
     }
 }

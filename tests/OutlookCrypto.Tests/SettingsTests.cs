@@ -64,14 +64,14 @@ namespace OutlookCrypto.Tests
         }
 
         [Fact]
-        public void RuleDialogRefusesAnEmptyNameAndAFreeFixedPassword()
+        public void RuleDialogRefusesAnEmptyNameAFreeFixedPasswordAndAFreeTextOfItsOwnForThePasswordMail()
         {
             // each click waits in a nested modal loop, so the clicks run after the step (BeginInvoke)
             var dialogs = new Dialogs()
                 .Then<FormSetting>(f => f.BeginInvoke((Action)(() =>
                 {
                     Dialogs.Click(f, Properties.Resources.FormSetting_AddNewRow);
-                    Dialogs.Click(f, Properties.Resources.FormSetting_Cancel_Button);
+                    Dialogs.Click(f, Properties.Resources.FormSetting_Save_Button);
                 })))
                 .Then<FormCryptoRule>(f => f.BeginInvoke((Action)(() =>
                 {
@@ -80,8 +80,15 @@ namespace OutlookCrypto.Tests
                     Dialogs.Find<RadioButton>(f, "rbnSend1").Checked = true;
                     Dialogs.Find<TextBox>(f, "txtSendPassword").Text = "fixed1";
                     Dialogs.Click(f, Properties.Resources.FormCryptoRule_Set_Button);
-                    Dialogs.Click(f, Properties.Resources.FormCryptoRule_Cancel_Button);
+                    // random password, and the password mail read by its own marker: free
+                    Dialogs.Find<RadioButton>(f, "rbnSend3").Checked = true;
+                    Dialogs.Find<RadioButton>(f, "rbnReceive3").Checked = true;
+                    Dialogs.Find<TextBox>(f, "txtReceivePassword").Text = "own text";
+                    Dialogs.Click(f, Properties.Resources.FormCryptoRule_Set_Button);
+                    Dialogs.Find<TextBox>(f, "txtReceivePassword").Text = "";
+                    Dialogs.Click(f, Properties.Resources.FormCryptoRule_Set_Button);
                 })))
+                .ThenMessageBox("OK")
                 .ThenMessageBox("OK")
                 .ThenMessageBox("OK");
             using (dialogs)
@@ -93,25 +100,39 @@ namespace OutlookCrypto.Tests
             {
                 Properties.Resources.FormSetting_MessageBoxBodyRequiredName,
                 OutlookCryptoCore.Properties.Resources.PasswordManager_MessageBoxBodySendFixedPasswordFreeLimit,
+                OutlookCryptoCore.Properties.Resources.PasswordManager_MessageBoxBodyReceivePasswordFromMailFreeLimit,
             }, dialogs.Messages);
-            Assert.Empty(CryptoSetting.Instance.CryptoEntities);
+            var rule = CryptoSetting.Instance.CryptoEntities.Single();
+            Assert.Equal(new[] { "rule 1", "3", "3", "" }, new[] { rule.Name, rule.SendPasswordType, rule.ReceivePasswordType, rule.ReceivePassword });
         }
 
         [Fact]
-        public void SavePathWithSlashAndJapaneseIsFoundAgainFromItsMenuId()
+        public void SavePathWithSlashAmpersandAndJapaneseShowsInBothMenusAndIsFoundAgainFromItsMenuId()
         {
             var folder = Path.Combine(addIn.ConfigHome, "savepath1");
-            CryptoSetting.Instance.SavePathEntities.Add(new SavePathEntities.SavePathEntity { Name = "顧客/見積", Path = folder, IsOpenFolder = false });
-            var id = (string)XDocument.Parse(addIn.Ribbon.GetCustomUI("Microsoft.Outlook.Explorer")).Descendants()
-                .Single(e => (string)e.Attribute("onAction") == "btnCryptoExtractGeneral_Click" && ((string)e.Attribute("id")).EndsWith("ContextMenuMailItem"))
-                .Attribute("id");
+            using (var dialogs = new Dialogs().Then<FormSetting>(f =>
+            {
+                Dialogs.Find<DataGridView>(f, "gridSavePaths").Rows.Add("顧客//R&D/", folder, false);
+                Dialogs.Click(f, Properties.Resources.FormSetting_Save_Button);
+            }))
+            {
+                addIn.Ribbon.btnCryptoSetting_Click(new RibbonControl("btnCryptoSetting", null));
+                Assert.True(dialogs.Done);
+            }
+            // stored as the menu shows it: the empty "/" parts dropped
+            Assert.Equal("顧客/R&D", CryptoSetting.Instance.SavePathEntities.Single().Name);
+            var buttons = XDocument.Parse(addIn.Ribbon.GetCustomUI("Microsoft.Outlook.Explorer")).Descendants()
+                .Where(e => (string)e.Attribute("onAction") == "btnCryptoExtractGeneral_Click").ToList();
+            Assert.Equal(2, buttons.Count);
+            Assert.All(buttons, e => Assert.Equal(Properties.Resources.Ribbon_ExtractUser + "(R&D)", (string)e.Attribute("label")));
+            var id = (string)buttons.Single(e => ((string)e.Attribute("id")).EndsWith("ContextMenuMailItem")).Attribute("id");
 
             addIn.NewMail("user@localhost", "save path menu 1", "no attachments").Send();
             var explorer = addIn.Application.ActiveExplorer();
             explorer.ClearSelection();
             explorer.AddToSelection(addIn.Mails(Outlook.OlDefaultFolders.olFolderInbox, "save path menu 1").Single());
 
-            // finds "顧客/見積" again (a missing entity throws NullReferenceException); no attachment, nothing extracted
+            // finds "顧客/R&D" again (a missing entity throws NullReferenceException); no attachment, nothing extracted
             addIn.Ribbon.btnCryptoExtractGeneral_Click(new RibbonControl(id, explorer.Selection));
             Assert.False(Directory.Exists(folder) && Directory.EnumerateFileSystemEntries(folder).Any());
         }

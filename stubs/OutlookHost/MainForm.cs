@@ -178,12 +178,12 @@ namespace OutlookHost
             return strip;
         }
 
-        /// <summary>button → item calling onAction; menu → nested items. The id is kept in the item's Name.</summary>
+        /// <summary>button → item calling onAction; menu → nested items. The id is kept in the item's Name; the label shows as written ("&" is no shortcut mark).</summary>
         private void AddMenuItems(ToolStripItemCollection items, XElement parent, Func<object> context)
         {
             foreach (XElement element in parent.Elements())
             {
-                var item = new ToolStripMenuItem((string)element.Attribute("label")) { Name = (string)element.Attribute("id") };
+                var item = new ToolStripMenuItem(((string)element.Attribute("label")).Replace("&", "&&")) { Name = (string)element.Attribute("id") };
                 if (element.Name.LocalName == "button") { item.Click += (s, e) => CallAction(element, context()); }
                 else if (element.Name.LocalName == "menu") { AddMenuItems(item.DropDownItems, element, context); }
                 else { continue; }

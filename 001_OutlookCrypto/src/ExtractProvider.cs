@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using OutlookCrypto.Properties;
 using OutlookCryptoCore;
 using OutlookCryptoCore.FileExtract;
+using OutlookCrypto.XMails;
 
 namespace OutlookCrypto
 {
@@ -30,7 +31,7 @@ namespace OutlookCrypto
             }
             finally
             {
-                Deleter.DeleteDirectory(xMail.AttachmentsFolder);
+                XMailFactory.DeleteSavedFiles(xMail);
             }
         }
 

@@ -247,11 +247,7 @@ namespace OutlookCrypto
                 // 添付ファイルのコピー(SendFileCache)を削除する
                 if (_xMail != null)
                 {
-                    Deleter.DeleteDirectory(_xMail.AttachmentsFolder);
-                    foreach (string bigFileInfo in _xMail.BigFileInfos)
-                    {
-                        Deleter.DeleteDirectory(Path.GetDirectoryName(bigFileInfo));
-                    }
+                    XMailFactory.DeleteSavedFiles(_xMail);
                 }
             }
         }

@@ -353,9 +353,8 @@ namespace OutlookCrypto.Tests
             Assert.Equal(new[] { "doc.txt" }, xMail.Attachments.Select(a => a.FileName));
             Assert.Equal("doc", File.ReadAllText(xMail.Attachments[0].FilePath));
             Assert.Equal("@@BigFileInfo", Path.GetFileName(xMail.BigFileInfos.Single()));
-            // only the send hook deletes the copies
-            Directory.Delete(xMail.AttachmentsFolder, true);
-            Directory.Delete(Path.GetDirectoryName(xMail.BigFileInfos.Single()), true);
+            // the send hook would delete the copies
+            XMailFactory.DeleteSavedFiles(xMail);
         }
     }
 }

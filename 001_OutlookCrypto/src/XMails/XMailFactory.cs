@@ -78,6 +78,16 @@ namespace OutlookCrypto.XMails
             return xMail;
         }
 
+        /// <summary>GetXMail が保存した添付ファイルと大容量送信の情報ファイルのフォルダを削除する</summary>
+        public static void DeleteSavedFiles(XMail xMail)
+        {
+            Deleter.DeleteDirectory(xMail.AttachmentsFolder);
+            foreach (string bigFilePath in xMail.BigFileInfos)
+            {
+                Deleter.DeleteDirectory(Path.GetDirectoryName(bigFilePath));
+            }
+        }
+
         /// <summary>本文(HTML)に cid: で表示されるインライン画像は添付ファイルではない</summary>
         public static bool IsAttachFile(Attachment attachment, string htmlBody)
         {

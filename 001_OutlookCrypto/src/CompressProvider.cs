@@ -212,6 +212,8 @@ namespace OutlookCrypto
 
                 // フォルダ圧縮
                 var listResult = AsyncCompressSingleFolder(multipleFilesZipDir.FullName, Path.GetDirectoryName(multipleFilesZipDir.FullName), password, null, cts).Result;
+                // 圧縮できなかった場合もキャンセル扱いとする
+                if (listResult.Status != DialogResult.OK) cts.Cancel();
 
                 // キャンセル
                 if (cts.IsCancellationRequested)

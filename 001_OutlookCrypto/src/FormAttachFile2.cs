@@ -233,7 +233,17 @@ namespace OutlookCrypto
                     return -1;
                 }
 
-            var result = await GetDirectoryFileSize(fullPath, ct);
+            long result;
+            try
+            {
+                result = await GetDirectoryFileSize(fullPath, ct);
+            }
+            catch (Exception)
+            {
+                // 読めないフォルダなどはメッセージを出して追加しない(開始前のキャンセルは黙って-1)
+                if (!ct.IsCancellationRequested) MessageBox.Show(Properties.Resources.FailedToGetInformation + "\r\n" + name, Properties.Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return -1;
+            }
             // After cancellation the size is reported as 0, not -1, so callers also check
             // IsCancellationRequested before showing the item. Otherwise a cancelled folder would
             // be listed with size 0.

@@ -232,6 +232,8 @@ namespace OutlookCrypto
                 }
                 PDFMsg = msg;
             }
+            // 拡張子の選択肢にPDFがあるので、導入状況はその説明に出す
+            toolTip.SetToolTip(this.cbxFileExtension, PDFMsg);
         }
 
         /// <summary>

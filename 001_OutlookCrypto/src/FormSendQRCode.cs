@@ -56,6 +56,7 @@ namespace OutlookCrypto
                 }
 
                 currentPage_ = value;
+                lblPage.Text = (value + 1) + "/" + QRList.Count;
 
                 // Repainting the panel is what redraws the QR code for the new page.
                 pnlQR.Invalidate();

@@ -76,8 +76,13 @@ namespace OutlookCrypto
             // Joining with "/" rebuilds the entity Name that NameTree split into nodes when the
             // menu was built.
             string treeName = string.Join("/", nameEntitys);
-            // If no entity has this name, Find returns null and the next line throws.
+            // The menu is built once, so the entity may have been renamed or deleted in the settings since.
             SavePathEntity entity = CryptoSetting.Instance.SavePathEntities.Find(e => e.Name == treeName);
+            if (entity == null)
+            {
+                MessageBox.Show(Resources.FailedToGetInformation, Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             string folder = null;
             // IsOpenFolder lets the user pick the folder, starting from the stored path.
             // Cancelling leaves folder null, and then nothing is extracted.
@@ -417,6 +422,8 @@ namespace OutlookCrypto
                 {
                     //アクティブエクスプローラーを取得(解凍処理時にはエクスプローラーが変わっていうことを想定)
                     Microsoft.Office.Interop.Outlook.Folder activeFolder = null;
+                    // Each read of Folder.Items gives a new collection, so the one that is sorted is kept and used.
+                    Microsoft.Office.Interop.Outlook.Items inboxItems = null;
                     Microsoft.Office.Interop.Outlook.Explorer activeExplorer = application.ActiveExplorer();
                     if (activeExplorer != null)
                     {
@@ -428,7 +435,8 @@ namespace OutlookCrypto
                             // Sorting by ReceivedTime descending fixes the order the indices below
                             // refer to. Folders that reject the sort fall back to the default
                             // inbox.
-                            activeFolder.Items.Sort("ReceivedTime", true);
+                            inboxItems = activeFolder.Items;
+                            inboxItems.Sort("ReceivedTime", true);
                         }
                         catch
                         {
@@ -446,12 +454,12 @@ namespace OutlookCrypto
                         activeFolder = olNms.GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderInbox) as Microsoft.Office.Interop.Outlook.Folder;
                         ComReleaser.Release(olNms);
                         //受信日でソート
-                        activeFolder.Items.Sort("ReceivedTime", true);
+                        inboxItems = activeFolder.Items;
+                        inboxItems.Sort("ReceivedTime", true);
                     }
 
-                    // Items is read once and reused, because the indices collected later are only
+                    // The sorted Items is reused, because the indices collected later are only
                     // meaningful against this same sorted collection.
-                    Microsoft.Office.Interop.Outlook.Items inboxItems = activeFolder.Items;
                     int inboxCount = inboxItems.Count;
 
                     //パスワードメール候補メールのENTRY_IDを取得する
@@ -481,11 +489,10 @@ namespace OutlookCrypto
                     //メール以外の場合([受信トレイ]フォルダの可能性)は直近300件を検査対象の候補に
                     if (itemType != ItemType.MailItem) 
                     {
-                        // The capacity is capped at 300, but every index from 1 to inboxCount is
-                        // enqueued, so only the last 300 positions in sort order survive. An empty
-                        // folder yields a ring of size 0 that returns nothing.
+                        // Only the first 300 positions in sort order (the newest) are enqueued. An
+                        // empty folder yields a ring of size 0 that returns nothing.
                         ring = new RingBuffer(inboxCount > 300 ? 300 : inboxCount);
-                        for (int i = 0; i < inboxCount; i++)
+                        for (int i = 0; i < inboxCount && i < 300; i++)
                         {
                             ring.Enqueue(i + 1);
                         }

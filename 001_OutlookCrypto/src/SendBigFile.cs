@@ -206,17 +206,17 @@ namespace OutlookCrypto
 		{
 			bool returnMessageIsCancel = false;
 
-			// Each group is walked by divideCounter and groups by groupCounter; an empty group
-			// would throw here and end sending through the catch below.
-			int length = divideMail[groupCounter].Count;
-
-			Outlook.MailItem divideMailItem = divideMail[groupCounter][divideCounter];
-
-			// The progress count is per group, so it restarts at 1 for every big file.
-			form.UIMessage.Text = string.Format(Resources.SendBigFile_Remaining, divideCounter + 1, length);
-
 			try
 			{
+				// Each group is walked by divideCounter and groups by groupCounter; an empty group
+				// throws here and ends sending through the catch below.
+				int length = divideMail[groupCounter].Count;
+
+				Outlook.MailItem divideMailItem = divideMail[groupCounter][divideCounter];
+
+				// The progress count is per group, so it restarts at 1 for every big file.
+				form.UIMessage.Text = string.Format(Resources.SendBigFile_Remaining, divideCounter + 1, length);
+
 				if (SendSubFunction.IsValidDateTime(deferredDeliveryTime))
 				{
 					// With a scheduled original, every split message is held until two minutes

@@ -202,6 +202,8 @@ namespace OutlookCrypto
                 // Any failure cancels the send. The user is warned only if the draft or
                 // password-mail draft is still in Drafts.
                 Cancel = true;
+                // 待ち行列に残ったこのメールの画面は次の送信で出さない
+                SendEventHandler.SerializeProcess.Clear();
                 // エラー画面を表示する前に下書きに下書きメールが残っていないか確認して残っていた場合は残っていることを知らせる
                 if (_outlookApp != null && _xMail != null)
                 {
@@ -210,8 +212,8 @@ namespace OutlookCrypto
                     NameSpace myNameSpace = _outlookApp.GetNamespace("MAPI").Session;
                     var folder = myNameSpace.GetDefaultFolder(OlDefaultFolders.olFolderDrafts) as Folder;
                     ComReleaser.Release(myNameSpace);
-                    // This assumes every item in Drafts casts to MailItem.
-                    foreach (MailItem draft in folder.Items)
+                    // Drafts may hold other item types (meetings, posts); every one has an EntryID.
+                    foreach (dynamic draft in folder.Items)
                     {
                         if (draft.EntryID != null)
                         {

@@ -30,7 +30,7 @@ namespace OutlookCrypto
 
 			Recipients recips = mail.Recipients;
 
-			foreach (Recipient recip in mail.Recipients)
+			foreach (Recipient recip in recips)
 			{
 				string address, name;
 				EMailAddressHelper.GetSMTPEMailAddress(recip.AddressEntry, out address, out name);

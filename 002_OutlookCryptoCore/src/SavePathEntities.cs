@@ -64,8 +64,12 @@ namespace OutlookCryptoCore
 				}
 				// The path is split again at every level. Empty segments are dropped, so "a//b/"
 				// gives ["a","b"] and level 1 is "b". An empty or slash-only path leaves no
-				// tokens, and indexing them throws.
+				// tokens and makes no node.
 				String[] tokens = treeString.Split(new char[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+				if (tokens.Length == 0)
+				{
+					return true;
+				}
 				String nowToken = tokens[level];
 				Boolean isTerminal = (level + 1 == tokens.Length);
 

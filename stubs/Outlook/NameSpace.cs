@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Office.Interop.Outlook NameSpace, Folder and Items: the in-memory mailbox.
-// One Items object per folder, so Items.Sort stays in force for later reads of Folder.Items.
+// As in Outlook, each read of Folder.Items gives a new Items object, and Items.Sort orders only that object.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -52,19 +52,25 @@ namespace Microsoft.Office.Interop.Outlook
         internal Folder(string name)
         {
             Name = name;
-            Items = new Items();
         }
+
+        private readonly List<MailItem> list = new List<MailItem>();
 
         public string Name { get; }
 
-        public Items Items { get; }
+        public Items Items { get { return new Items(list); } }
     }
 
     public class Items : IEnumerable
     {
-        private readonly List<MailItem> list = new List<MailItem>();
+        private readonly List<MailItem> list;
         private bool sorted;
         private bool descending;
+
+        internal Items(List<MailItem> list)
+        {
+            this.list = list;
+        }
 
         public int Count { get { return list.Count; } }
 

@@ -122,15 +122,28 @@ namespace OutlookCrypto.Tests
         {
             byte[] data;
             var file = RandomFile("listed.bin", 100, out data);
+            var gone = RandomFile("gone.bin", 100, out data);
+            File.Delete(gone);
             using (var form = AttachFileProvider.CreateWindow())
             {
                 form.Show();
-                // a file dropped on the panel, as the window takes it
-                var drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
-                typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dialogs.Find<Control>(form, "panelFileDrag"), new object[] { drop });
+                // files dropped on the panel, as the window takes them
+                Action<string> drop = path => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Dialogs.Find<Control>(form, "panelFileDrag"),
+                    new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { path }), 0, 0, 0, DragDropEffects.All, DragDropEffects.All) });
+                // a file that is gone by the time it is measured is reported and not listed
+                using (var dialogs = new Dialogs().ThenMessageBox("OK"))
+                {
+                    drop(gone);
+                    var until = DateTime.Now.AddSeconds(10);
+                    while (!dialogs.Done && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Assert.Equal(new[] { Properties.Resources.FailedToGetInformation + "\r\ngone.bin" }, dialogs.Messages);
+                }
+                Assert.Empty(Dialogs.Find<CheckedListBox>(form, "lstAttachFiles").Items);
+
+                drop(file);
                 var zipOnly = Dialogs.Find<Button>(form, "btnZipOnly");
-                var until = DateTime.Now.AddSeconds(10);
-                while (!zipOnly.Enabled && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var wait = DateTime.Now.AddSeconds(10);
+                while (!zipOnly.Enabled && DateTime.Now < wait) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                 Assert.True(zipOnly.Enabled);
 
                 var tabs = Dialogs.Find<TabControl>(form, "tabControl1");

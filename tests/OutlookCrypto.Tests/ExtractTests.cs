@@ -148,6 +148,10 @@ namespace OutlookCrypto.Tests
 
             Assert.Empty(Extract(addIn.Ribbon.btnCryptoExtractGeneral_Click, id, selection));
             Assert.Equal("menu secret", Read(folder, "menu.txt"));
+
+            // the menu still shows the entry after it was renamed in the settings
+            CryptoSetting.Instance.SavePathEntities[0].Name = "Saved/There";
+            Assert.Equal(new[] { Properties.Resources.FailedToGetInformation }, Extract(addIn.Ribbon.btnCryptoExtractGeneral_Click, id, selection));
         }
 
         [Fact]
@@ -176,6 +180,15 @@ namespace OutlookCrypto.Tests
             CryptoSetting.Instance.DefaultSavePath = NewFolder();
             Assert.Equal(new[] { cannot }, ExtractDefault(far));
             Assert.Empty(Directory.GetFileSystemEntries(CryptoSetting.Instance.DefaultSavePath));
+
+            // Password mail filed 20 mails after the target but received just after it: next to it by received time, found.
+            var t2 = new DateTime(2004, 1, 1, 12, 0, 0);
+            var late = Receive(sender, t2, "window 2", "zip", NewZip("late.zip", "late.txt", "late", "latepass"));
+            for (int i = 1; i < 20; i++) { Receive("other@remote", t2.AddMinutes(-i), "window filler", "nothing"); }
+            Receive(sender, t2.AddMinutes(1), "window 2 key", "KEY# latepass");
+            CryptoSetting.Instance.DefaultSavePath = NewFolder();
+            Assert.Empty(ExtractDefault(late));
+            Assert.Equal("late", Read(CryptoSetting.Instance.DefaultSavePath, "late.txt"));
         }
 
         [Fact]

@@ -24,6 +24,8 @@ namespace OutlookCrypto.Tests
         {
             CryptoSetting.Instance.SavePathEntities.Add(new SavePathEntities.SavePathEntity { Name = "A/B", Path = "/tmp/b" });
             CryptoSetting.Instance.SavePathEntities.Add(new SavePathEntities.SavePathEntity { Name = "A/C", Path = "/tmp/c" });
+            // a name of slashes only makes no menu entry
+            CryptoSetting.Instance.SavePathEntities.Add(new SavePathEntities.SavePathEntity { Name = "/", Path = "/tmp/d" });
 
             var menu = MailItemMenu().Elements().Single(e => e.Name.LocalName == "menu");
             Assert.Equal(2, menu.Elements().Count(e => e.Name.LocalName == "button"));

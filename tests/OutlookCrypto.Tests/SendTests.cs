@@ -250,6 +250,30 @@ namespace OutlookCrypto.Tests
             using (Select(RandomZip).Then<FormSendConfirm>(ConfirmAll).Then(readAndClose)) { phoneOnly.Send(); }
             var sent = addIn.Mails(Sent, "sms 9b").Single();
             Assert.Equal("phone", Extract(SaveZip(sent), "n.txt", PasswordIn(qr[1])));
+
+            // twelve phones need more than one page; the label follows the page
+            var labels = new List<string>();
+            Action<FormSendQRCode> turnAndClose = f =>
+            {
+                labels.Add(Dialogs.Find<Label>(f, "lblPage").Text);
+                Dialogs.Find<Button>(f, "btnNext").PerformClick();
+                labels.Add(Dialogs.Find<Label>(f, "lblPage").Text);
+                Dialogs.Find<Button>(f, "btnClose").PerformClick();
+            };
+            var phones = string.Join(";", Enumerable.Range(1, 12).Select(i => "+81-90-1234-56" + i.ToString("00")));
+            using (Select(RandomZip).Then<FormSendConfirm>(ConfirmAll).Then(turnAndClose)) { addIn.NewMail(phones, "sms 9c", "see file", NewFile("p.txt", "p")).Send(); }
+            Assert.Matches("^1/[2-9]$", labels[0]);
+            Assert.Equal("2" + labels[0].Substring(1), labels[1]);
+        }
+
+        private string BigFileInfo(string folderPath)
+        {
+            var info = Path.Combine(Path.GetDirectoryName(NewFile("x", "")), "@@BigFileInfo");
+            using (var stream = File.Create(info))
+            {
+                new XmlSerializer(typeof(AttachFileProvider.BigFileInfo)).Serialize(stream, new AttachFileProvider.BigFileInfo { SendType = 0, FolderPath = folderPath });
+            }
+            return info;
         }
 
         [Fact]
@@ -257,13 +281,8 @@ namespace OutlookCrypto.Tests
         {
             var parts = Path.GetDirectoryName(NewFile("big.zip.0001.bin", "part 1"));
             File.WriteAllText(Path.Combine(parts, "big.zip.0002.bin"), "part 2");
-            var info = Path.Combine(Path.GetDirectoryName(NewFile("x", "")), "@@BigFileInfo");
-            using (var stream = File.Create(info))
-            {
-                new XmlSerializer(typeof(AttachFileProvider.BigFileInfo)).Serialize(stream, new AttachFileProvider.BigFileInfo { SendType = 0, FolderPath = parts });
-            }
 
-            SendWithoutDialog(addIn.NewMail("user@localhost", "big 10", "parts follow", info));
+            SendWithoutDialog(addIn.NewMail("user@localhost", "big 10", "parts follow", BigFileInfo(parts)));
             Func<List<Outlook.MailItem>> split = () => addIn.Mails(Sent, "big 10").Where(m => m.Subject == "[Split files] big 10").ToList();
             WaitFor(() => split().Count == 2 && !Application.OpenForms.OfType<FormWait>().Any(), 30);
 
@@ -272,6 +291,31 @@ namespace OutlookCrypto.Tests
             Assert.Contains(split(), m => m.Body.Contains("2/2"));
             Assert.Empty(Application.OpenForms.OfType<FormWait>());
             Assert.Empty(Directory.GetDirectories(AppFolder.GetSendFileCache()));
+        }
+
+        [Fact]
+        public void BigFileInfoFailuresEndInTheirMessageAndLeaveNoDialogForTheNextSend()
+        {
+            // the parts folder is gone: the send stops after its password countdown was queued
+            var gone = Path.Combine(addIn.ConfigHome, "gone", Guid.NewGuid().ToString("N"));
+            var mail = addIn.NewMail("user@localhost", "big gone 10", "parts follow", NewFile("g.txt", "g"), BigFileInfo(gone));
+            using (var dialogs = Select(RandomZip).Then<FormSendConfirm>(ConfirmAll).ThenMessageBox("OK"))
+            {
+                mail.Send();
+                Assert.Equal(new[] { R.SendEventHandler_MessageBoxBodyCannotSend }, dialogs.Messages);
+            }
+            Assert.Contains(addIn.Mails(Outlook.OlDefaultFolders.olFolderDrafts, "big gone 10"), m => m.Subject == "big gone 10");
+
+            // a folder with no parts: the series ends in the send error, and the countdown above is not shown
+            var noParts = Path.GetDirectoryName(NewFile("@@Mac.txt", "script"));
+            using (var dialogs = new Dialogs().ThenMessageBox("OK"))
+            {
+                addIn.NewMail("user@localhost", "big empty 10", "no parts", BigFileInfo(noParts)).Send();
+                WaitFor(() => dialogs.Done && !Application.OpenForms.OfType<FormWait>().Any(), 30);
+                Assert.Equal(new[] { R.SendEventHandler_MessageBoxBodyCannotSendPassword }, dialogs.Messages);
+            }
+            Assert.Empty(Application.OpenForms.OfType<FormWaitWithTelop>());
+            Assert.Empty(addIn.Mails(Sent, "big gone 10"));
         }
 
         [Fact]

@@ -83,6 +83,13 @@ namespace OutlookCrypto.Tests
         {
             ui.Dispose();
         }
+
+        /// <summary>Runs the message loop until done() or the seconds are over.</summary>
+        protected static void WaitFor(Func<bool> done, int seconds)
+        {
+            var until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
     }
 
     /// <summary>

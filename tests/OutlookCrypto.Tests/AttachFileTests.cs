@@ -134,16 +134,14 @@ namespace OutlookCrypto.Tests
                 using (var dialogs = new Dialogs().ThenMessageBox("OK"))
                 {
                     drop(gone);
-                    var until = DateTime.Now.AddSeconds(10);
-                    while (!dialogs.Done && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    WaitFor(() => dialogs.Done, 10);
                     Assert.Equal(new[] { Properties.Resources.FailedToGetInformation + "\r\ngone.bin" }, dialogs.Messages);
                 }
                 Assert.Empty(Dialogs.Find<CheckedListBox>(form, "lstAttachFiles").Items);
 
                 drop(file);
                 var zipOnly = Dialogs.Find<Button>(form, "btnZipOnly");
-                var wait = DateTime.Now.AddSeconds(10);
-                while (!zipOnly.Enabled && DateTime.Now < wait) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                WaitFor(() => zipOnly.Enabled, 10);
                 Assert.True(zipOnly.Enabled);
 
                 var tabs = Dialogs.Find<TabControl>(form, "tabControl1");

@@ -61,12 +61,6 @@ namespace OutlookCrypto.Tests
             Assert.Null(shown);
         }
 
-        private static void WaitFor(Func<bool> done, int seconds)
-        {
-            var until = DateTime.Now.AddSeconds(seconds);
-            while (!done() && DateTime.Now < until) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
         private string SaveZip(Outlook.MailItem mail)
         {
             Assert.Equal(1, mail.Attachments.Count);

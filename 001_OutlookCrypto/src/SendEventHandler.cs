@@ -33,7 +33,7 @@ namespace OutlookCrypto
                 if (_xMail != null)
                 {
                     // パスワード付きファイルの件名を確認
-                    if (!SendProvieder.IsFirstMail(_xMail.Subject)) { return; }
+                    if (!SendProvider.IsFirstMail(_xMail.Subject)) { return; }
                     _mailItem = Item;
                     _outlookApp = _mailItem.Application;
                     // The item is saved first so that it has an EntryID to record; the catch block
@@ -43,12 +43,12 @@ namespace OutlookCrypto
                     _xMail.DraftPasswordMailID = _mailItem.EntryID;
 
                     // 今から送るメールを確認する
-                    if (!SendProvieder.CheckForgettingAttachFile(_xMail)) { Cancel = true; return; }
+                    if (!SendProvider.CheckForgettingAttachFile(_xMail)) { Cancel = true; return; }
                     Boolean isCompress;
                     String password, passwordHint;
                     Int64 deferredDeliveryTimeHour;
                     Boolean isBigSend;
-                    if (!SendProvieder.GetFileOperationMethod(
+                    if (!SendProvider.GetFileOperationMethod(
                         _xMail,
                         out isCompress,
                         out password,
@@ -84,7 +84,7 @@ namespace OutlookCrypto
                         // 暗号方式毎の設定を確認する
                         if (password != null)
                         {
-                            var num = SendProvieder.CheckSendPassword(AppInformation.IsPro, password, passwordHint);
+                            var num = SendProvider.CheckSendPassword(AppInformation.IsPro, password, passwordHint);
                             // A non-null result is an error message for the password or hint; the
                             // send is cancelled.
                             if (num != null)
@@ -99,7 +99,7 @@ namespace OutlookCrypto
                             }
                         }
                         // ファイル名を確認する
-                        var filename = SendProvieder.CheckFileName(_xMail);
+                        var filename = SendProvider.CheckFileName(_xMail);
                         // A non-null result names a file-name problem; the send is cancelled.
                         if (filename != null)
                         {
@@ -114,11 +114,11 @@ namespace OutlookCrypto
                     }
 
                     // 開封確認
-                    if (SendProvieder.IsConfirmDialog(_xMail, password))
+                    if (SendProvider.IsConfirmDialog(_xMail, password))
                     {
                         // The confirmation dialog may change deferredDeliveryTimeHour through ref,
                         // so the delay is applied only after this step.
-                        if (!SendProvieder.SendConfirm(_xMail, ref deferredDeliveryTimeHour))
+                        if (!SendProvider.SendConfirm(_xMail, ref deferredDeliveryTimeHour))
                         {
                             Cancel = true;
                             return;

@@ -10,7 +10,7 @@ namespace OutlookCrypto
 	/// <summary>
 	/// プロバイダ処理クラス
 	/// </summary>
-	public static class SendProvieder
+	public static class SendProvider
 	{
 		public const string PasswordHeaderSign = "[Password] ";
 		public const string SplitFilesHeaderSign = "[Split files] ";
@@ -106,8 +106,8 @@ namespace OutlookCrypto
 			{
 				// A subject with one of these prefixes marks a follow-up mail (password, split
 				// files or SMS), so it is not treated as the first mail.
-				if (subject.StartsWith(SendProvieder.PasswordHeaderSign)
-					|| subject.StartsWith(SendProvieder.SplitFilesHeaderSign)
+				if (subject.StartsWith(SendProvider.PasswordHeaderSign)
+					|| subject.StartsWith(SendProvider.SplitFilesHeaderSign)
 					|| subject.StartsWith(SmsHeaderSign))
 				{
 					return false;

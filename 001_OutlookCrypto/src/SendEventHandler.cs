@@ -45,15 +45,15 @@ namespace OutlookCrypto
                     // 今から送るメールを確認する
                     if (!SendProvider.CheckForgettingAttachFile(_xMail)) { Cancel = true; return; }
                     Boolean isCompress;
-                    String password, passwordHint;
-                    Int64 deferredDeliveryTimeHour;
+                    String passwordType, passwordArg;
+                    Int64 sendTiming;
                     Boolean isBigSend;
                     if (!SendProvider.GetFileOperationMethod(
                         _xMail,
                         out isCompress,
-                        out password,
-                        out passwordHint,
-                        out deferredDeliveryTimeHour,
+                        out passwordType,
+                        out passwordArg,
+                        out sendTiming,
                         out isBigSend)) { Cancel = true; return; }
                     // Large-file sending needs a real MailItem; any other item type is refused and
                     // the send is cancelled.
@@ -82,15 +82,15 @@ namespace OutlookCrypto
                                 MessageBoxIcon.Warning);
                         }
                         // 暗号方式毎の設定を確認する
-                        if (password != null)
+                        if (passwordType != null)
                         {
-                            var num = SendProvider.CheckSendPassword(AppInformation.IsPro, password, passwordHint);
+                            var passwordError = SendProvider.CheckSendPassword(AppInformation.IsPro, passwordType, passwordArg);
                             // A non-null result is an error message for the password or hint; the
                             // send is cancelled.
-                            if (num != null)
+                            if (passwordError != null)
                             {
                                 MessageBox.Show(
-                                    num,
+                                    passwordError,
                                     Resources.MessageBoxTitleError,
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
@@ -99,12 +99,12 @@ namespace OutlookCrypto
                             }
                         }
                         // ファイル名を確認する
-                        var filename = SendProvider.CheckFileName(_xMail);
+                        var fileNameError = SendProvider.CheckFileName(_xMail);
                         // A non-null result names a file-name problem; the send is cancelled.
-                        if (filename != null)
+                        if (fileNameError != null)
                         {
                             MessageBox.Show(
-                                filename,
+                                fileNameError,
                                 Resources.MessageBoxTitleError,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
@@ -114,11 +114,11 @@ namespace OutlookCrypto
                     }
 
                     // 開封確認
-                    if (SendProvider.IsConfirmDialog(_xMail, password))
+                    if (SendProvider.IsConfirmDialog(_xMail, passwordType))
                     {
-                        // The confirmation dialog may change deferredDeliveryTimeHour through ref,
+                        // The confirmation dialog may change sendTiming through ref,
                         // so the delay is applied only after this step.
-                        if (!SendProvider.SendConfirm(_xMail, ref deferredDeliveryTimeHour))
+                        if (!SendProvider.SendConfirm(_xMail, ref sendTiming))
                         {
                             Cancel = true;
                             return;
@@ -126,30 +126,30 @@ namespace OutlookCrypto
                     }
 
                     // 配信遅延時間
-                    if (!Cancel && deferredDeliveryTimeHour != 0)
+                    if (!Cancel && sendTiming != 0)
                     {
                         // Values below 100 are read as hours from now; anything larger is taken as
                         // a DateTime tick count, so 5 delays by five hours while a ticks value
                         // sets an absolute time.
-                        _mailItem.DeferredDeliveryTime = deferredDeliveryTimeHour < 100
-                          ? DateTime.Now.AddHours(deferredDeliveryTimeHour)
-                          : new DateTime(deferredDeliveryTimeHour);
+                        _mailItem.DeferredDeliveryTime = sendTiming < 100
+                          ? DateTime.Now.AddHours(sendTiming)
+                          : new DateTime(sendTiming);
                     }
 
                     // 圧縮する場合は圧縮して添付する
-                    String bigFilesInfo = null;
+                    String zipPassword = null;
                     String compressFile = null;
                     if (isCompress)
                     {
-                        // On success this yields the archive path and large-file info; on failure
+                        // On success this yields the archive path and its password; on failure
                         // the send is cancelled.
-                        if(CompressProvider.CompressSingleFolder(_xMail.AttachmentsFolder, Path.GetDirectoryName(_xMail.AttachmentsFolder), password,passwordHint,out compressFile,out bigFilesInfo))
+                        if(CompressProvider.CompressSingleFolder(_xMail.AttachmentsFolder, Path.GetDirectoryName(_xMail.AttachmentsFolder), passwordType,passwordArg,out compressFile,out zipPassword))
                         {
                             // Only the "3" password mode queues the follow-up password mail
                             // dialog; every other mode adds the ad text to the message instead.
-                            if (password == "3")
+                            if (passwordType == "3")
                             {
-                                var sendPassword = SendPassword.Send(_outlookApp, _mailItem, _xMail, bigFilesInfo);
+                                var sendPassword = SendPassword.Send(_outlookApp, _mailItem, _xMail, zipPassword);
                                 if (sendPassword != null)
                                 {
                                     SendEventHandler.SerializeProcess.Enqueue(sendPassword);

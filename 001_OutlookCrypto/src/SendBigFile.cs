@@ -75,7 +75,7 @@ namespace OutlookCrypto
 					divideMailItem.To = string.Join(";", sendTo);
 					divideMailItem.CC = string.Join(";", sendCc);
 					divideMailItem.BCC = string.Join(";", sendBcc);
-					divideMailItem.Subject = "[Split files] " + subject;
+					divideMailItem.Subject = SendProvider.SplitFilesHeaderSign + subject;
 
 					if (bigFileInfo.SendType == 0)
 					{

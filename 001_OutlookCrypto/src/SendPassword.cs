@@ -22,7 +22,7 @@ namespace OutlookCrypto
 			Outlook.MailItem passwordEMail = null;
 			Outlook.MailItem passwordSmsMail = null;
 
-			string subject = "[Password] " + xMail.Subject;
+			string subject = SendProvider.PasswordHeaderSign + xMail.Subject;
 
 			string body = CryptoSetting.Instance.BeforeTextForPasswordEMail + DefaultKeyWord + password + "\r\n";
 
@@ -32,7 +32,7 @@ namespace OutlookCrypto
 
 			if (sms.SmsList.Count > 0)
 			{
-				sms.Body = CryptoSetting.Instance.BeforeTextForPasswordEMail + DefaultKeyWord + password + SendSubFunction.GetSmsAdd();
+				sms.Body = CryptoSetting.Instance.BeforeTextForPasswordEMail + DefaultKeyWord + password + SendSubFunction.GetSmsAd();
 
 				// < SMSで送信する 
 				using (var form = new FormSendQRCode(sms))
@@ -91,27 +91,27 @@ namespace OutlookCrypto
 			// パスワード送信が時刻指定ではない
 			if (CryptoSetting.Instance.SendPasswordTiming > 1)
 			{
-				int num = 0;
+				int delayMinutes = 0;
 				switch (CryptoSetting.Instance.SendPasswordTiming)
 				{
 					case 2:
-						num = 2;
+						delayMinutes = 2;
 						break;
 					case 3:
-						num = 5;
+						delayMinutes = 5;
 						break;
 				}
 				// パスワード送信が遅延送信
 
 				if (passwordEMail != null)
 				{
-					passwordEMail.DeferredDeliveryTime = System.DateTime.Now.AddMinutes(num);
+					passwordEMail.DeferredDeliveryTime = System.DateTime.Now.AddMinutes(delayMinutes);
 					passwordEMail.Send();
 				}
 
 				if (passwordSmsMail != null)
 				{
-					passwordSmsMail.DeferredDeliveryTime = System.DateTime.Now.AddMinutes(num);
+					passwordSmsMail.DeferredDeliveryTime = System.DateTime.Now.AddMinutes(delayMinutes);
 					passwordSmsMail.Send();
 				}
 				return null;
@@ -160,11 +160,8 @@ namespace OutlookCrypto
 			form.Shown += (sender1, e1) =>
 			{
 				var timer = new Timer();
-				const double Unit = 100d;
-				const double Sec = 3d;
-
-				// Each tick is 300 ms, 100 times 3.
-				timer.Interval = (int)(Unit * Sec);
+				// Each tick is 300 ms.
+				timer.Interval = 300;
 
 				// For example, a 30 second wait gives 30 * 1000 / 300 = 100 ticks, which is also
 				// the progress bar maximum.
@@ -205,7 +202,7 @@ namespace OutlookCrypto
 					{
 						// Remaining seconds are rounded up, so with 100 ticks left at 300 ms this
 						// shows 30; it reaches zero only when counter equals maxLoop.
-						double remaining = System.Math.Ceiling((double)(maxLoop - counter) * (double)timer.Interval / 1000.0);
+						double remaining = System.Math.Ceiling((double)(maxLoop - counter) * timer.Interval / 1000.0);
 
 						if (remaining < 0)
 						{

@@ -87,7 +87,7 @@ namespace OutlookCrypto
 			}
 		}
 
-		public static string GetSmsAdd()
+		public static string GetSmsAd()
 		{
 			if (!AppInformation.IsPro)
 			{

@@ -43,7 +43,7 @@ namespace OutlookCrypto
             string hostCheckResult = Use.Check(false);
             if (hostCheckResult != null) { MessageBox.Show(hostCheckResult, Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
             // A null folder means the default save location from the settings.
-            ExtarctProcess.Extract(control, null);
+            ExtractProcess.Extract(control, null);
         }
         /// <summary>
         /// デスクトップ解凍ボタンイベント
@@ -54,7 +54,7 @@ namespace OutlookCrypto
         {
             string hostCheckResult = Use.Check(false);
             if (hostCheckResult != null) { MessageBox.Show(hostCheckResult, Resources.MessageBoxTitleWarning, MessageBoxButtons.OK, MessageBoxIcon.Warning); }
-            ExtarctProcess.Extract(control, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            ExtractProcess.Extract(control, Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
         }
         /// <summary>
         /// 指定場所解凍ボタンイベント
@@ -68,14 +68,14 @@ namespace OutlookCrypto
             // The id has the form "btnCryptoExtract__<hex>_<hex>...__<contextMenu>". Element [1]
             // is the underscore-joined hex of each tree level, which is decoded back to names.
             // This relies on the hex text itself containing no underscore.
-            string[] nameEntitys = control.Id.Split(new string[] { "__" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('_');
-            for (int i = 0; i < nameEntitys.Length; i++)
+            string[] nameParts = control.Id.Split(new string[] { "__" }, StringSplitOptions.RemoveEmptyEntries)[1].Split('_');
+            for (int i = 0; i < nameParts.Length; i++)
             {
-                nameEntitys[i] =  HexString.FromHexString(nameEntitys[i]);
+                nameParts[i] =  HexString.FromHexString(nameParts[i]);
             }
             // Joining with "/" rebuilds the entity Name that NameTree split into nodes when the
             // menu was built.
-            string treeName = string.Join("/", nameEntitys);
+            string treeName = string.Join("/", nameParts);
             // The menu is built once, so the entity may have been renamed or deleted in the settings since.
             SavePathEntity entity = CryptoSetting.Instance.SavePathEntities.Find(e => e.Name == treeName);
             if (entity == null)
@@ -104,7 +104,7 @@ namespace OutlookCrypto
 
             if (folder != null)
             {
-                ExtarctProcess.Extract(control, folder);
+                ExtractProcess.Extract(control, folder);
             }
         }
 
@@ -193,19 +193,19 @@ namespace OutlookCrypto
                 xml = GetResourceText(String.Format("OutlookCrypto.UI_{0}.xml", cultureName));
                 if (xml != null)
                 {
-                    xml = xml.Replace("<!--PLACEHOLDER-->", GetDymamicMenu());
+                    xml = xml.Replace("<!--PLACEHOLDER-->", GetDynamicMenu());
                     return xml;
                 }
             }
             xml = GetResourceText("OutlookCrypto.UI.xml");
-            xml = xml.Replace("<!--PLACEHOLDER-->", GetDymamicMenu());
+            xml = xml.Replace("<!--PLACEHOLDER-->", GetDynamicMenu());
             return xml;
 		}
         /// <summary>
         /// 動的コンテキストメニューを構築する
         /// </summary>
         /// <returns>コンテキストメニューのXML文字列</returns>
-        private static string GetDymamicMenu()
+        private static string GetDynamicMenu()
         {
             // When FuncEnable is 1, the placeholder is replaced with nothing, so no context menu
             // entries appear.
@@ -214,9 +214,6 @@ namespace OutlookCrypto
                 return "";
             }
             CryptoSetting settings = CryptoSetting.Instance;
-
-            string ExtractDefault = Resources.Ribbon_ExtractDefault;
-            string ExtractDesktop = Resources.Ribbon_ExtractDesktop;
 
             //コンテキストメニューの種類
             List<string> contextMenuNames = new List<string>();
@@ -236,13 +233,13 @@ namespace OutlookCrypto
                 //デフォルト受信フォルダで解凍
                 if (settings.IsEnabledSavePathDefault)
                 {
-                    xml.AppendFormat("<button id=\"btnCryptoExtractDefault_{0}\" label=\"{1}\" onAction=\"btnCryptoExtractDefault_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, ExtractDefault);
+                    xml.AppendFormat("<button id=\"btnCryptoExtractDefault_{0}\" label=\"{1}\" onAction=\"btnCryptoExtractDefault_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, Resources.Ribbon_ExtractDefault);
                 }
 
                 //デスクトップへ解凍
                 if (settings.IsEnabledSavePathDesktop)
                 {
-                    xml.AppendFormat("<button id=\"btnCryptoExtractDesktop_{0}\" label=\"{1}\" onAction=\"btnCryptoExtractDesktop_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, ExtractDesktop);
+                    xml.AppendFormat("<button id=\"btnCryptoExtractDesktop_{0}\" label=\"{1}\" onAction=\"btnCryptoExtractDesktop_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, Resources.Ribbon_ExtractDesktop);
                 }
 
                 //解凍受信フォルダツリー作成開始
@@ -253,12 +250,12 @@ namespace OutlookCrypto
                 {
                     NameTree.MakeTreeNode(0, entity.Name, rootNode, (string name, NameTree.INode findNode, bool isTerminal, object arg) =>
                     {
-                        SavePathEntity Entity = arg as SavePathEntity;
+                        SavePathEntity savePathEntity = arg as SavePathEntity;
                         if (findNode == null)
                         {
                             // New nodes receive the entity's Path only when they are the terminal
                             // segment, so intermediate levels stay menu-only.
-                            return new Node() { Name = name, Path = isTerminal ? Entity.Path : null };
+                            return new Node() { Name = name, Path = isTerminal ? savePathEntity.Path : null };
                         }
                         else
                         {
@@ -268,7 +265,7 @@ namespace OutlookCrypto
                             // node is added.
                             if (node.Path == null)
                             {
-                                node.Path = isTerminal ? Entity.Path : null;
+                                node.Path = isTerminal ? savePathEntity.Path : null;
                             }
                             return null;
                         }
@@ -296,34 +293,32 @@ namespace OutlookCrypto
             public string Path;
         }
 
-        private static void CreateTreeMenu(Node rootNode, string parentNode, StringBuilder sb, string contextMenu)
+        private static void CreateTreeMenu(Node parent, string parentId, StringBuilder sb, string contextMenu)
         {
-            string ExtractUser = Resources.Ribbon_ExtractUser;
-
-            foreach (Node node in rootNode.GetChildren())
+            foreach (Node node in parent.GetChildren())
             {
-                string nodeName = string.Empty;
-                if (parentNode != "")
+                string nodeId = string.Empty;
+                if (parentId != "")
                 {
                     // Child ids append "_" plus the hex name to the parent id. The click handler
                     // splits on the same separators to recover the path.
-                    nodeName = parentNode + "_" + HexString.ToHexString(node.Name);
+                    nodeId = parentId + "_" + HexString.ToHexString(node.Name);
                 }
                 else
                 {
-                    nodeName = HexString.ToHexString(node.Name);
+                    nodeId = HexString.ToHexString(node.Name);
                 }
 
                 if (node.Path != null)
                 {
                     // A button is emitted only for nodes that carry a Path (terminal entries).
                     // Nodes with children get a submenu too, so one name can appear as both.
-                    sb.AppendFormat("<button id=\"btnCryptoExtract__" + nodeName + "__{0}\" label=\"" + ExtractUser + "({1})\" onAction=\"btnCryptoExtractGeneral_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, System.Security.SecurityElement.Escape(node.Name));
+                    sb.AppendFormat("<button id=\"btnCryptoExtract__" + nodeId + "__{0}\" label=\"" + Resources.Ribbon_ExtractUser + "({1})\" onAction=\"btnCryptoExtractGeneral_Click\" imageMso=\"OmsEmoticonInsertGallery\" />", contextMenu, System.Security.SecurityElement.Escape(node.Name));
                 }
                 if (node.GetChildren().Count > 0)
                 {
-                    sb.AppendFormat("<menu id=\"menuCryptoExtact__" + nodeName + "__{0}\" label=\"{1}\" imageMso=\"OmsEmoticonInsertGallery\" >", contextMenu, System.Security.SecurityElement.Escape(node.Name));
-                    CreateTreeMenu(node, nodeName, sb, contextMenu);
+                    sb.AppendFormat("<menu id=\"menuCryptoExtact__" + nodeId + "__{0}\" label=\"{1}\" imageMso=\"OmsEmoticonInsertGallery\" >", contextMenu, System.Security.SecurityElement.Escape(node.Name));
+                    CreateTreeMenu(node, nodeId, sb, contextMenu);
                     sb.AppendFormat("</menu>");
                 }
             }
@@ -359,26 +354,23 @@ namespace OutlookCrypto
         #endregion
 
         //Extract処理
-        private static class ExtarctProcess
+        private static class ExtractProcess
         {
             //解凍(control:リボンデータ、folder:解凍先、Nullでプロパティ値を参照)
             public static void Extract(IRibbonControl control, string folder)
             {
-                var Selection = control.Context;
-                var TmpMail = Selection.Session;
-                var Parent = Selection.Parent;
+                var context = control.Context;
+                var session = context.Session;
+                var parent = context.Parent;
 
                 dynamic mailItem = null;
                 // When opened from an open mail, the item is reloaded by EntryID through the
                 // session. Otherwise the first selected item in the explorer selection is used.
-                if (Parent is Microsoft.Office.Interop.Outlook.MailItem)
+                if (parent is Microsoft.Office.Interop.Outlook.MailItem)
                 {
                     //コンテキストメニュー前の状態のメールから解凍対象ファイルを抽出
-                    //EntryID取得
-                    var utmpMail = Parent.EntryID;
-
                     //元メールを取得
-                    mailItem = TmpMail.GetItemFromID(utmpMail, Type.Missing);
+                    mailItem = session.GetItemFromID(parent.EntryID, Type.Missing);
                 }
                 else
                 {
@@ -395,17 +387,17 @@ namespace OutlookCrypto
                     {
                         // Candidate passwords are looked up lazily through this object during
                         // extraction. It is disposed once extraction finishes.
-                        using (GetPasswordFromMail passWord = new GetPasswordFromMail(Globals.ThisAddIn.Application))
+                        using (GetPasswordFromMail getPassword = new GetPasswordFromMail(Globals.ThisAddIn.Application))
                         {
-                            ExtractProvider.Execute(xMail, folder, passWord);
+                            ExtractProvider.Execute(xMail, folder, getPassword);
                         }
                     }
                 }
                 finally
                 {
-                    ComReleaser.Release(Parent);
-                    ComReleaser.Release(Selection);
-                    ComReleaser.Release(TmpMail);
+                    ComReleaser.Release(parent);
+                    ComReleaser.Release(context);
+                    ComReleaser.Release(session);
                     ComReleaser.Release(mailItem);
                 }
             }
@@ -469,7 +461,7 @@ namespace OutlookCrypto
                     List<string> passwords = new List<string>();
                     try
                     {
-                        passwords = FindPasswordFromyCandidateMail(ring, inboxItems, matchString);
+                        passwords = FindPasswordFromCandidateMail(ring, inboxItems, matchString);
                     }
                     finally
                     {
@@ -503,29 +495,29 @@ namespace OutlookCrypto
                         int preCount = 30;
                         ring = new RingBuffer(preCount);
 
-                        Func<int, string> func = (int ix) =>
+                        Func<int, string> getEntryId = (int ix) =>
                         {
-                            string EntryId = null;
+                            string entryId = null;
                             var item = inboxItems[ix];
                             //MailItemをメールアイテムのみで扱うのはコレクションの都合
                             Microsoft.Office.Interop.Outlook.MailItem mailItem = item as Microsoft.Office.Interop.Outlook.MailItem;
-                            if (mailItem != null) { EntryId = mailItem.EntryID; }
+                            if (mailItem != null) { entryId = mailItem.EntryID; }
                             ComReleaser.Release(item);
-                            return EntryId;
+                            return entryId;
                         };
 
-                        string found = "";
+                        string itemEntryId = "";
                         // Items are 1-based, so position i maps to index i + 1. Every MailItem
                         // seen is queued, and the ring keeps only the most recent 30, i.e. those
                         // just before the target.
                         for (int i = 0; i < inboxCount; i++)
                         {
-                            found = func(i + 1);
-                            if (found != null)
+                            itemEntryId = getEntryId(i + 1);
+                            if (itemEntryId != null)
                             {
                                 ring.Enqueue(i + 1);
                                 //複合化対称メール(entryid)以前のメールの最大30が対象
-                                if (found == mailEntryId)
+                                if (itemEntryId == mailEntryId)
                                 {
                                     // This advances past the matched item so that scanning
                                     // continues with the next one; Outlook's Items indexing is
@@ -537,8 +529,8 @@ namespace OutlookCrypto
                                     // ring holds only 30, earlier entries are pushed out first.
                                     for (int j = ((i + preCount / 2) > inboxCount) ? inboxCount : (i + preCount / 2), n = i; n < j; n++)
                                     {
-                                        found = func(n + 1);
-                                        if (found != null)
+                                        itemEntryId = getEntryId(n + 1);
+                                        if (itemEntryId != null)
                                         {
                                             ring.Enqueue(n + 1);
                                         }
@@ -552,7 +544,7 @@ namespace OutlookCrypto
                 }
 
                 //パスワードを持つメールの中から、パスワード候補を抽出する
-                private static List<string> FindPasswordFromyCandidateMail(RingBuffer ring, Microsoft.Office.Interop.Outlook.Items inboxItems, string matchString)
+                private static List<string> FindPasswordFromCandidateMail(RingBuffer ring, Microsoft.Office.Interop.Outlook.Items inboxItems, string matchString)
                 {
                     List<string> passwords = new List<string>();
                     int? demandIndex;

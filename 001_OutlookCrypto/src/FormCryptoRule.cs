@@ -210,9 +210,9 @@ namespace OutlookCrypto
                 // until restart.
                 string msg = Resources.FormCryptoRule_PDFInstallNG;
                 bool found = false;
-                foreach (var find in OutlookCryptoExtract.ExtractManager.FindWellKnownExtract(OutlookCryptoExtract.ExtractManager.GetPlugInPath(), true))
+                foreach (var plugin in OutlookCryptoExtract.ExtractManager.FindWellKnownExtract(OutlookCryptoExtract.ExtractManager.GetPlugInPath(), true))
                 {
-                    foreach (var ext in find.GetInstance().GetTargetFileExtensions())
+                    foreach (var ext in plugin.GetInstance().GetTargetFileExtensions())
                     {
                         // The comparison is exact and case-sensitive, so only a plug-in that
                         // reports ".PDF" in upper case switches the message to the installed text.
@@ -272,11 +272,11 @@ namespace OutlookCrypto
                 // Send is assigned before its password is checked. The receive branches below
                 // assign Receive only after a successful check.
                 this.Send = "1";
-                string errorMassage = OutlookCryptoCore.PasswordManager.CheckSendPassword(OutlookCryptoCore.AppInformation.IsPro, "1", this.txtSendPassword.Text);
-                if (errorMassage != null)
+                string errorMessage = OutlookCryptoCore.PasswordManager.CheckSendPassword(OutlookCryptoCore.AppInformation.IsPro, "1", this.txtSendPassword.Text);
+                if (errorMessage != null)
                 {
                     System.Windows.Forms.MessageBox.Show(
-                        errorMassage,
+                        errorMessage,
                         Resources.MessageBoxTitleError,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Hand);
@@ -288,11 +288,11 @@ namespace OutlookCrypto
             if (this.rbnSend2.Checked == true)
             {
                 this.Send = "2";
-                string errorMassage = OutlookCryptoCore.PasswordManager.CheckSendPassword(OutlookCryptoCore.AppInformation.IsPro, "2", this.txtSendPassword.Text);
-                if (errorMassage != null)
+                string errorMessage = OutlookCryptoCore.PasswordManager.CheckSendPassword(OutlookCryptoCore.AppInformation.IsPro, "2", this.txtSendPassword.Text);
+                if (errorMessage != null)
                 {
                     System.Windows.Forms.MessageBox.Show(
-                        errorMassage,
+                        errorMessage,
                         Resources.MessageBoxTitleError,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Hand);
@@ -320,11 +320,11 @@ namespace OutlookCrypto
             {
                 // The receive password is passed as a one-element array. Every receive mode,
                 // including 3, is validated against the box text.
-                string errorMassage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "1", new string[] { this.txtReceivePassword.Text });
-                if (errorMassage != null)
+                string errorMessage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "1", new string[] { this.txtReceivePassword.Text });
+                if (errorMessage != null)
                 {
                     System.Windows.Forms.MessageBox.Show(
-                        errorMassage,
+                        errorMessage,
                         Resources.MessageBoxTitleError,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Hand);
@@ -336,11 +336,11 @@ namespace OutlookCrypto
 
             if (this.rbnReceive2.Checked == true)
             {
-                string errorMassage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "2", new string[] { this.txtReceivePassword.Text });
-                if (errorMassage != null)
+                string errorMessage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "2", new string[] { this.txtReceivePassword.Text });
+                if (errorMessage != null)
                 {
                     System.Windows.Forms.MessageBox.Show(
-                        errorMassage,
+                        errorMessage,
                         Resources.MessageBoxTitleError,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Hand);
@@ -352,11 +352,11 @@ namespace OutlookCrypto
 
             if (this.rbnReceive3.Checked == true)
             {
-                string errorMassage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "3", new string[] { this.txtReceivePassword.Text });
-                if (errorMassage != null)
+                string errorMessage = OutlookCryptoCore.PasswordManager.CheckRecivePassword(true, OutlookCryptoCore.AppInformation.IsPro, "3", new string[] { this.txtReceivePassword.Text });
+                if (errorMessage != null)
                 {
                     System.Windows.Forms.MessageBox.Show(
-                        errorMassage,
+                        errorMessage,
                         Resources.MessageBoxTitleError,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Hand);
@@ -392,7 +392,7 @@ namespace OutlookCrypto
         {
             // The send password applies only to modes 1 and 2. This handler is wired to all four
             // send radio buttons, so any change re-evaluates it.
-            this.txtSendPassword.Enabled = this.rbnSend3.Checked || this.rbnSend99.Checked ? false : true;
+            this.txtSendPassword.Enabled = !(this.rbnSend3.Checked || this.rbnSend99.Checked);
         }
     }
 }

@@ -18,18 +18,15 @@ namespace OutlookCrypto
 
         public static BigFileInfo GetBigFileInfo(string filePath)
         {
-            var _serializer = new XmlSerializer(typeof(BigFileInfo));
-            BigFileInfo bi = null;
+            var serializer = new XmlSerializer(typeof(BigFileInfo));
 
             using (var reader = new XmlTextReader(filePath))
             {
                 // With Prohibit set, the reader throws on any DOCTYPE. A missing file or bad XML
                 // also throws, and nothing here catches it.
                 reader.DtdProcessing = DtdProcessing.Prohibit;
-                bi = (BigFileInfo)_serializer.Deserialize(reader);
+                return (BigFileInfo)serializer.Deserialize(reader);
             }
-
-            return bi;
         }
 
         public static DirectoryInfo CreateTmpFolder()
@@ -64,7 +61,7 @@ namespace OutlookCrypto
             public string OSMacScript { get; set; }
         }
 
-        public static void SaveScript(string saveFolder, string winScript, string macScript, out string winScriptFile, out string macScriptFile)
+        public static void SaveScript(string zipFilePath, string winScript, string macScript, out string winScriptFile, out string macScriptFile)
         {
             // Each out value stays null when its script is null.
             winScriptFile = null;
@@ -72,21 +69,20 @@ namespace OutlookCrypto
 
             if (winScript != null)
             {
-                // GetDirectoryName drops the last segment, so "C:\x\data" puts the file in "C:\x".
-                // A trailing separator puts it inside the folder instead.
-                winScriptFile = Path.Combine(Path.GetDirectoryName(saveFolder), "@@Windows.txt");
+                // Both script files are written beside the archive, in its folder.
+                winScriptFile = Path.Combine(Path.GetDirectoryName(zipFilePath), "@@Windows.txt");
                 using (StreamWriter f = new StreamWriter(winScriptFile, false, Encoding.UTF8))
                 {
                     // Code page 65001 makes the Windows console read this UTF-8 file correctly.
-                    f.WriteLine($"chcp 65001");
-                    f.WriteLine($"chcp 65001");
+                    f.WriteLine("chcp 65001");
+                    f.WriteLine("chcp 65001");
                     f.Write(winScript);
                 }
             }
 
             if (macScript != null)
             {
-                macScriptFile = Path.Combine(Path.GetDirectoryName(saveFolder), "@@Mac.txt");
+                macScriptFile = Path.Combine(Path.GetDirectoryName(zipFilePath), "@@Mac.txt");
                 using (StreamWriter f = new StreamWriter(macScriptFile, false, new UTF8Encoding(false)))
                 {
                     f.Write(macScript);

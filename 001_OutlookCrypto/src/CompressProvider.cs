@@ -51,10 +51,9 @@ namespace OutlookCrypto
             else
                 result.Password = null;
 
-            FileCompress.CompressTaskResult zipResult = null;
             // The password is resolved before compressing, and it is returned together with the
             // archive path.
-            zipResult = await FileCompress.CompressTask(targetFolder, outputFolder, result.Password, cts.Token);
+            var zipResult = await FileCompress.CompressTask(targetFolder, outputFolder, result.Password, cts.Token);
 
             // 圧縮中止
             if (zipResult.IsCanceled)
@@ -109,17 +108,17 @@ namespace OutlookCrypto
 
                     if (!cts.IsCancellationRequested)
                     {
-                        string folderPath;
+                        string uploadPath;
                         // 分割サイズを超える場合、またはBase64の場合、分割を行う
                         if (compressResult.Size > divideSize || isBase64)
                         {
                             var divideResult = await AsyncDivideFile(compressResult.ResultFilePath, divideSize, isBase64, cts);
                             result.DivideFileResult = divideResult;
-                            folderPath = divideResult.FolderPath;
+                            uploadPath = divideResult.FolderPath;
                         }
                         else
                         {
-                            folderPath = compressResult.ResultFilePath;
+                            uploadPath = compressResult.ResultFilePath;
                         }
 
                         // アップロード先が選択されていた場合、アップロードを行う
@@ -127,7 +126,7 @@ namespace OutlookCrypto
                         if (uploaderType != null)
                         {
                             var uploader = UploadManager.GetUploader(uploaderType.Value);
-                            uploadUrl = uploader.Upload(folderPath);
+                            uploadUrl = uploader.Upload(uploadPath);
 
                             // アップロードに失敗した場合、キャンセル扱いとする
                             if (uploadUrl == null)
@@ -206,20 +205,19 @@ namespace OutlookCrypto
                     }
                 }
 
-                string password = null;
+                string passwordType = null;
                 if (isEncrypto)
-                    password = "3";
+                    passwordType = "3";
 
                 // フォルダ圧縮
-                var listResult = AsyncCompressSingleFolder(multipleFilesZipDir.FullName, Path.GetDirectoryName(multipleFilesZipDir.FullName), password, null, cts).Result;
+                var listResult = AsyncCompressSingleFolder(multipleFilesZipDir.FullName, Path.GetDirectoryName(multipleFilesZipDir.FullName), passwordType, null, cts).Result;
                 // 圧縮できなかった場合もキャンセル扱いとする
                 if (listResult.Status != DialogResult.OK) cts.Cancel();
 
                 // キャンセル
                 if (cts.IsCancellationRequested)
                 {
-                    var resultForCancel = new AsyncCompressMultipleResult();
-                    return resultForCancel;
+                    return new AsyncCompressMultipleResult();
                 }
 
                 // There is a short pause before the archive size is read.
@@ -290,20 +288,20 @@ namespace OutlookCrypto
                         // decode to .bin pieces, which are then joined by the command built below.
                         var decodedFile = Path.GetFileNameWithoutExtension(file) + (outputFiles.Count == 1 ? ".zip" : ".bin");
                         result.OSWindowsJoinScript += "certutil -f -decode " + baseFile + " " + decodedFile + "\r\n";
-                        result.OSLinuxJoinScript += "base64 -D " + baseFile + ">" + decodedFile + "\n";
+                        result.OSMacJoinScript += "base64 -D " + baseFile + ">" + decodedFile + "\n";
                     }
                 }
                 if (outputFiles.Count > 1)
                 {
                     // The join commands concatenate the .bin pieces in list order. Windows uses
-                    // copy /B with "+" between pieces, and Linux uses cat with spaces. Both write
+                    // copy /B with "+" between pieces, and Mac uses cat with spaces. Both write
                     // the result to the original archive name.
                     var binaryFiles = outputFiles.Select(f => Path.GetFileNameWithoutExtension(f) + ".bin");
                     var scriptBuilder = new System.Text.StringBuilder();
                     scriptBuilder.Append("*0 " + string.Join("*1", binaryFiles));
                     scriptBuilder.Append("*2" + Path.GetFileName(inputFilePath));
                     result.OSWindowsJoinScript += scriptBuilder.ToString().Replace("*0", "copy /B").Replace("*1", "+").Replace("*2", " ");
-                    result.OSLinuxJoinScript += scriptBuilder.ToString().Replace("*0", "cat").Replace("*1", " ").Replace("*2", ">");
+                    result.OSMacJoinScript += scriptBuilder.ToString().Replace("*0", "cat").Replace("*1", " ").Replace("*2", ">");
                 }
                 return result;
             });
@@ -411,7 +409,7 @@ namespace OutlookCrypto
 
             public string OSWindowsJoinScript { get; set; }
 
-            public string OSLinuxJoinScript { get; set; }
+            public string OSMacJoinScript { get; set; }
         }
     }
 }

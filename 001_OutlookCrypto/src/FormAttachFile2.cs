@@ -24,13 +24,13 @@ namespace OutlookCrypto
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    using (var CancellationTokenSource = new System.Threading.CancellationTokenSource())
+                    using (var cts = new System.Threading.CancellationTokenSource())
                     {
                         // ファイルサイズ取得
-                        var size = await AddFile(dialog.FileName, CancellationTokenSource.Token);
+                        var size = await AddFile(dialog.FileName, cts.Token);
 
                         // 取得出来たら画面に表示
-                        if (!CancellationTokenSource.IsCancellationRequested && size >= 0) ShowItem(size, dialog.FileName);
+                        if (!cts.IsCancellationRequested && size >= 0) ShowItem(size, dialog.FileName);
                     }
                 }
             }
@@ -48,7 +48,7 @@ namespace OutlookCrypto
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    using (var CancellationTokenSource = new System.Threading.CancellationTokenSource())
+                    using (var cts = new System.Threading.CancellationTokenSource())
                     {
                         // 戻るのボタンクリック不可
                         tabControl1.Enabled = false;
@@ -58,15 +58,15 @@ namespace OutlookCrypto
                         // This handler captures the token source, which is disposed at the end of
                         // the using block. The button is removed before that, so no click can
                         // reach a disposed source.
-                        cancelButton.Click += (ss, ee) => { CancellationTokenSource.Cancel(); };
+                        cancelButton.Click += (ss, ee) => { cts.Cancel(); };
                         Controls.Add(cancelButton);
                         cancelButton.BringToFront();
 
                         // サイズ取得
-                        var size = await AddFile(dialog.SelectedPath, CancellationTokenSource.Token);
+                        var size = await AddFile(dialog.SelectedPath, cts.Token);
 
                         // 取得出来たら画面に表示
-                        if (!CancellationTokenSource.IsCancellationRequested && size >= 0) ShowItem(size, dialog.SelectedPath);
+                        if (!cts.IsCancellationRequested && size >= 0) ShowItem(size, dialog.SelectedPath);
 
                         // 表示したキャンセルボタンを消す
                         Controls.Remove(cancelButton);
@@ -89,18 +89,18 @@ namespace OutlookCrypto
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 // ドロップしたファイル情報を全て取得
-                var list = (string[])e.Data.GetData(DataFormats.FileDrop);
+                var paths = (string[])e.Data.GetData(DataFormats.FileDrop);
                 // Dropped items are measured one after another, each with its own token. A
                 // duplicate name shows a warning and skips only that item.
-                foreach (var it in list)
+                foreach (var path in paths)
                 {
-                    using (var CancellationTokenSource = new System.Threading.CancellationTokenSource())
+                    using (var cts = new System.Threading.CancellationTokenSource())
                     {
                         // ファイルサイズ取得
-                        var size = await AddFile(it, CancellationTokenSource.Token);
+                        var size = await AddFile(path, cts.Token);
 
                         // 取得出来たら画面に表示
-                        if (!CancellationTokenSource.IsCancellationRequested && size >= 0) ShowItem(size, it);
+                        if (!cts.IsCancellationRequested && size >= 0) ShowItem(size, path);
                     }
                 }
             }
@@ -266,8 +266,7 @@ namespace OutlookCrypto
             }
 
             // ファイル/フォルダピークを取得しなおす
-            var tmpSize = ((Item)lstAttachFiles.Items[n]).Size;
-            AllFileSize -= tmpSize;
+            AllFileSize -= ((Item)lstAttachFiles.Items[n]).Size;
 
             // 画面に表示する
             lblSumFileSize.Text = (AllFileSize / (1024.0 * 1024.0)).ToString("0.0");
@@ -399,10 +398,10 @@ namespace OutlookCrypto
                 // A null OSWindowsJoinScript is the sign used below that no rejoin scripts exist.
                 // It gates the script description, the drag icon and picScript_MouseDown.
                 OSWindowsJoinScript = result.DivideFileResult?.OSWindowsJoinScript;
-                OSLinuxJoinScript = result.DivideFileResult?.OSLinuxJoinScript;
+                OSMacJoinScript = result.DivideFileResult?.OSMacJoinScript;
 
                 // 結合用のスクリプトを保存
-                AttachFileProvider.SaveScript(result.ZipFilePath, OSWindowsJoinScript, OSLinuxJoinScript, out WindowsScriptFile, out MacScriptFile);
+                AttachFileProvider.SaveScript(result.ZipFilePath, OSWindowsJoinScript, OSMacJoinScript, out WindowsScriptFile, out MacScriptFile);
 
                 // ファイルリスト作成
                 if (!IsUpload)
@@ -410,12 +409,12 @@ namespace OutlookCrypto
                     pnlZip.Enabled = true;
                     lstZipFile.Visible = true;
                     int n = 1;
-                    foreach (var it in FinalFileList)
+                    foreach (var file in FinalFileList)
                     {
-                        var it2 = new ListViewItem();
-                        it2.Text = n.ToString();
-                        it2.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = Path.GetFileName(it), Tag = it });
-                        lstZipFile.Items.Add(it2);
+                        var listViewItem = new ListViewItem();
+                        listViewItem.Text = n.ToString();
+                        listViewItem.SubItems.Add(new ListViewItem.ListViewSubItem() { Text = Path.GetFileName(file), Tag = file });
+                        lstZipFile.Items.Add(listViewItem);
                         n++;
                     }
                 }
@@ -516,7 +515,7 @@ namespace OutlookCrypto
         string[] FinalFileList;
         string ZipPassword;
         string OSWindowsJoinScript;
-        string OSLinuxJoinScript;
+        string OSMacJoinScript;
         #endregion
 
         #region アイテム
@@ -656,8 +655,8 @@ namespace OutlookCrypto
             {
                 DataObject data;
                 // In upload mode the Tag would hold text, not a path, so the drag uses the Text
-                // format instead of FileDrop. In the shown code the list is filled only for
-                // attachments.
+                // format instead of FileDrop. The list is filled only for attachments,
+                // though.
                 if (!IsUpload)
                     data = new DataObject(DataFormats.FileDrop, new string[] { (string)listViewItem.SubItems[1].Tag });
                 else

@@ -43,7 +43,7 @@ namespace OutlookCrypto.Tests
             Assert.False(result.IsCanceled);
             Assert.True(result.DivideFileResult.DivideFileList.Count > 1);
             string windowsScript, macScript;
-            AttachFileProvider.SaveScript(result.ZipFilePath, result.DivideFileResult.OSWindowsJoinScript, result.DivideFileResult.OSLinuxJoinScript, out windowsScript, out macScript);
+            AttachFileProvider.SaveScript(result.ZipFilePath, result.DivideFileResult.OSWindowsJoinScript, result.DivideFileResult.OSMacJoinScript, out windowsScript, out macScript);
             Assert.False(File.Exists(result.ZipFilePath));
             var sh = new ProcessStartInfo("sh", "-c 'base64() { tr -d \"\\r\" < \"$2\" | command base64 -d; }; . ./@@Mac.txt'")
             {

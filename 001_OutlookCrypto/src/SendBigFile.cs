@@ -28,14 +28,14 @@ namespace OutlookCrypto
 		static List<List<Outlook.MailItem>> CreateDivideMail(Outlook.Application application,
 		  Outlook.MailItem mail, XMail xMail)
 		{
-			var divideMail50 = new List<List<Outlook.MailItem>>();
+			var divideMailGroups = new List<List<Outlook.MailItem>>();
 
-			foreach (string drive in xMail.BigFileInfos)
+			foreach (string bigFileInfoPath in xMail.BigFileInfos)
 			{
 				var divideMail = new List<Outlook.MailItem>();
-				divideMail50.Add(divideMail);
+				divideMailGroups.Add(divideMail);
 
-				AttachFileProvider.BigFileInfo bigFileInfo = AttachFileProvider.GetBigFileInfo(drive);
+				AttachFileProvider.BigFileInfo bigFileInfo = AttachFileProvider.GetBigFileInfo(bigFileInfoPath);
 
 				int index = 1;
 
@@ -43,14 +43,13 @@ namespace OutlookCrypto
 				if (bigFileInfo.SendType == 0)
 				{
 					list = new List<string>();
-					var r = Directory.EnumerateFiles(bigFileInfo.FolderPath);
-					foreach (string r2 in r)
+					foreach (string partFile in Directory.EnumerateFiles(bigFileInfo.FolderPath))
 					{
 						// The info and instruction files in the folder are left out, so only the
 						// split parts are attached and counted.
-						if (Array.IndexOf(new string[] { "@@BigFileInfo", "@@Windows.txt", "@@Mac.txt" }, Path.GetFileName(r2)) == -1)
+						if (Array.IndexOf(new string[] { "@@BigFileInfo", "@@Windows.txt", "@@Mac.txt" }, Path.GetFileName(partFile)) == -1)
 						{
-							list.Add(r2);
+							list.Add(partFile);
 						}
 					}
 				}
@@ -95,7 +94,7 @@ namespace OutlookCrypto
 				}
 			}
 
-			return divideMail50;
+			return divideMailGroups;
 		}
 
 		[SuppressMessage("Microsoft.Reliability", "CA2000:スコープを失う前にオブジェクトを破棄")]

@@ -4,7 +4,7 @@ using Microsoft.Office.Tools.Outlook;
 namespace OutlookCrypto
 {
     /// <summary>
-    /// VSTO のデザイナー部分に相当。ホスト(Outlook の代わり)が Factory と Application を渡して生成し、
+    /// VSTO のデザイナー部分に相当。ホスト(Outlook)が Factory と Application を渡して生成し、
     /// OnStartup() を呼ぶ。1 プロセスに 1 つだけ(Globals は一度しか設定できない)。
     /// </summary>
     public partial class ThisAddIn

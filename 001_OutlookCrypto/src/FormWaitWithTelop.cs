@@ -249,12 +249,12 @@ namespace OutlookCrypto
 				this.graphic = Graphics.FromImage(canvas);
 				
 				double msInterval = 100;
-				double Step = 10;
+				double step = 10;
 				// Example: a 300 px wide text with the 605 px box gives 3000 + 6050 = 9050 ms.
 				// That truncates to 9 s before it is multiplied by maxLoop, so 2 loops give 18.
-				double milliSeconds = this.textSize.Width / Step * msInterval;
-				double lastModeTime = pbox.Width / Step * msInterval;
-				double totalTime = milliSeconds + lastModeTime; 
+				double textScrollTime = this.textSize.Width / step * msInterval;
+				double boxScrollTime = pbox.Width / step * msInterval;
+				double totalTime = textScrollTime + boxScrollTime; 
 				WaitSecond = (int)(totalTime / 1000 ) * maxLoop;
 				timer.Tick += (sender, e) => {
 					// The timer is stopped while drawing, so a slow tick cannot queue up
@@ -263,7 +263,7 @@ namespace OutlookCrypto
 					graphic.Clear(Color.White);
 					graphic.DrawString(text_, this.textFont, Brushes.Black, posX, posY);
 					pbox.Image = canvas;
-					posX -= (int)Step;
+					posX -= (int)step;
 
 					// The text wraps back to the right edge only once it has fully left the box on
 					// the left.
